@@ -1,0 +1,21 @@
+using IS.GTNExpert.Platform.Common;
+
+namespace IxvoDex
+{
+    /// <summary>
+    /// Shared connection string used with the server options.
+    /// </summary>
+    public static class ConnectionConsts
+    {
+        public static bool Processed;
+
+        /// <summary>
+        /// Built once when the class is first used; later option changes are not reflected.
+        /// </summary>
+        public static string ConnectionStringServer = "Data Source=" + OptionManager.ServerName +
+                                                      ";Initial Catalog=" + OptionManager.DatabaseName +
+                                                      ";User Id=" + OptionManager.AdminLogin +
+                                                      ";Password=" + OptionManager.AdminPassword +
+                                                      ";Connection Timeout=50";
+    }
+}
