@@ -4,7 +4,6 @@ using IS.GTNExpert.Core.Data;
 using IS.GTNExpert.Core.Data.Consts;
 using IS.GTNExpert.DAL.Common;
 using IS.GTNExpert.Platform.Core.Data;
-using IS.GTNExpert.Platform.Core.Data.Enums;
 using Inspectorate = IS.GTNExpert.Platform.Core.Data.Inspectorate;
 
 namespace IxvoDex

@@ -16,23 +16,14 @@ using IS.GTNExpert.Core.Data.Consts;
 using IS.GTNExpert.Core.Data.Extension;
 using IS.GTNExpert.DAL.AdministrativeViolation;
 using IS.GTNExpert.DAL.Common;
-using IS.GTNExpert.DAL.Common.Base;
-using IS.GTNExpert.DAL.Common.BillingSystemOperation;
 using IS.GTNExpert.DAL.Common.USMT;
 using IS.GTNExpert.DAL.EPGU;
-using IS.GTNExpert.DAL.EPGU.Core;
 using IS.GTNExpert.DAL.NSI;
 using IS.GTNExpert.DAL.Payment;
 using IS.GTNExpert.DAL.SMEV;
 using IS.GTNExpert.Platform.Common;
 using IS.GTNExpert.Platform.DAL.Common;
 using IS.GTNExpert.UI.Common;
-using IS.GTNExpert.UI.Common.ControlCommon;
-using IS.GTNExpert.UI.Registration.Common;
-using IS.GTNExpert.UI.Registration.Forms.EPGU;
-using IS.GTNExpert.UI.Registration.Forms.USMT;
-using IS.GTNExpert.UI.Registration.Forms.USMT2;
-using IS.GTNExpert.UI.Registration.Request;
 using DevExpress.XtraEditors;
 
 namespace IxvoDex

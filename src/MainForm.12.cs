@@ -10,11 +10,9 @@ namespace IxvoDex
     using ICSharpCode.SharpZipLib.Zip;
     using Microsoft.SqlServer.Management.Common;
     using Microsoft.SqlServer.Management.Smo;
-    using Microsoft.SqlServer.Management.Smo.Agent;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using IxvoDex.Properties;
-    using SyncDB;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -30,12 +28,7 @@ namespace IxvoDex
     using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Serialization;
-    using UsmtAutoMessagesReceiver;
-    using PersonalArchiveAutoMessagesSender;
-    using IS.GTNExpert.Core.Services;
     using IS.GTNExpert.Core.Data;
-    using IS.GTNExpert.RPOU.Entexpert;
-    using RestoreExpertConnectionInfo;
     using IS.GTNExpert.Core.Data.Consts;
     using IS.GTNExpert.DAL.Exam;
     using IS.GTNExpert.DAL.Attraction;
@@ -43,10 +36,8 @@ namespace IxvoDex
     using IS.GTNExpert.DAL.Common;
     using IS.GTNExpert.DAL.NSI;
     using IS.GTNExpert.DAL.SMEV;
-    using IS.GTNExpert.Payment.Common;
     using IS.GTNExpert.Platform.Common;
     using IS.GTNExpert.Platform.DAL.Common;
-    using IS.GTNExpert.Platform.Encryption;
     using IS.GTNExpert.UI.Common.ViewModels;
 
     public partial class MainForm : XtraForm

@@ -18,7 +18,6 @@ using IS.GTNExpert.DAL.NSI;
 using IS.GTNExpert.DAL.Revision;
 using IS.GTNExpert.Platform.Core.Data;
 using IS.GTNExpert.Platform.DAL.Common;
-using IS.GTNExpert.Platform.Encryption;
 using IS.GTNExpert.UI.Common;
 using IS.GTNExpert.Platform.SyncDB;
 using System.Web.Security;
@@ -31,7 +30,6 @@ using Encoding = System.Text.Encoding;
 using IS.GTNExpert.DAL.Registration;
 using DevExpress.XtraEditors.DXErrorProvider;
 using IS.GTNExpert.UI.Registration;
-using IS.GTNExpert.common.BirthUID;
 using DevExpress.Utils;
 
 namespace IxvoDex

@@ -5,28 +5,15 @@ using IxvoDex.Properties;
 using ICSharpCode.SharpZipLib.Zip;
 using IS.GTNExpert.DAL.Common;
 using IS.GTNExpert.DAL.NSI;
-using IS.GTNExpert.Platform.Core.Data.Entity;
-using ISObjects;
-using IS.GTNExpert.BusinessServices;
-using IS.GTNExpert.Monitoring;
 using IS.GTNExpert.Platform.Common;
-using IS.GTNExpert.Platform.Common.Extansions;
 using IS.GTNExpert.Platform.DAL.Common;
 using IS.GTNExpert.Platform.SyncDB;
 using IS.GTNExpert.UI.Common;
-using IS.GTNExpert.BusinessServices.Bootstrappers;
-using IS.GTNExpert.BusinessServices.ImporterDataForGU;
-using IS.GTNExpert.Common;
 using IS.GTNExpert.Core.Data;
 using IS.GTNExpert.DAL.AdministrativeViolation;
 using IS.GTNExpert.DAL.Payment;
-using IS.GTNExpert.LibExcel;
-using ISObjects.Exceptions;
 using DevExpress.XtraLayout.Utils;
-using IS.GTNExpert.Platform.Core.TypeActions;
-using IS.GTNExpert.Platform.SyncDB.Services.DataSynchronization;
 using DevExpress.XtraEditors;
-using IS.GTNExpert.BusinessServices.Formatters;
 
 namespace IxvoDex
 {

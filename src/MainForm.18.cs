@@ -8,12 +8,10 @@ using System.Data.SqlClient;
 using System.ServiceModel;
 using SMEVServiceLicense;
 using IS.GTNExpert.Platform.Common;
-using Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using IS.GTNExpert.DAL.Certificate;
 using System.Runtime.Serialization.Json;
-using IS.GTNExpert.Platform.Encryption;
 using IS.GTNExpert.Core.Data;
 
 
@@ -152,11 +150,6 @@ namespace IxvoDex
             }
         }
         
-        /// <summary>
-        /// Делегат для пинга сервисов в отдельном потоке
-        /// </summary>
-        private delegate void MyDelegateForTimer();
-
         /// <summary>
         /// The isButton flag tells the worker whether the check was started by a button or by the
         /// timer.

@@ -3,6 +3,7 @@ using IS.GTNExpert.Core.Data;
 using IS.GTNExpert.DAL.Common;
 using IS.GTNExpert.Platform.Common;
 using IS.GTNExpert.Platform.DAL.Common;
+using IS.GTNExpert.Platform.SyncDB;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -25,7 +25,6 @@ using IS.GTNExpert.DAL;
 using IS.GTNExpert.DAL.NSI;
 using IS.GTNExpert.Platform.DAL.Common;
 using ICSharpCode.SharpZipLib.Zip;
-using IS.GTNExpert.Core.Helper;
 using IS.GTNExpert.Platform.SyncDB;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;

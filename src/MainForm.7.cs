@@ -8,7 +8,6 @@ using System.Threading;
 using System.IO;
 using System.Data.SqlClient;
 using IS.GTNExpert.DAL.Common;
-using IS.GTNExpert.Exchange.EPGU;
 using System.ServiceProcess;
 
 using System.ServiceModel;
@@ -19,47 +18,27 @@ namespace IxvoDex
   using IS.GTNExpert.DAL.AdministrativeViolation;
   using IS.GTNExpert.DAL.Attraction;
   using IS.GTNExpert.DAL.Certificate;
-  using IS.GTNExpert.DAL.Common.Ignition;
-  using IS.GTNExpert.DAL.Common.IOperative;
-  using IS.GTNExpert.DAL.Common.IPlanned;
-  using IS.GTNExpert.DAL.Common.Saver;
-  using IS.GTNExpert.DAL.Common.SMEV;
-  using IS.GTNExpert.DAL.Common.SMEV.Transfer;
   using IS.GTNExpert.DAL.Exam;
   using IS.GTNExpert.DAL.NSI;
   using IS.GTNExpert.DAL.Payment;
-  using IS.GTNExpert.Exchange.EPGU.EPGUExchangeService;
   using IS.GTNExpert.Platform.Common;
   using IS.GTNExpert.Platform.Core;
   using IS.GTNExpert.Platform.Core.Data;
   using IS.GTNExpert.Platform.DAL.Common;
-  using IS.GTNExpert.Platform.SMEV.Commands;
-  using IS.GTNExpert.Platform.SMEV.ServiceWrapper;
   using IS.GTNExpert.UI.Common;
-  using IS.GTNExpert.UI.Common.Other;
   using IS.GTNExpert.UI.Registration;
 
   using IS.GTNExpert.DAL.Registration;
-  using IS.GTNExpert.UI.Common.Other.Logexport;
-  using IS.GTNExpert.DAL.Common.Export;
   using ICSharpCode.SharpZipLib.Zip;
-  using global::IS.GTNExpert.Platform.Encryption;
-  using IS.GTNExpert.DAL.Common.Export.FormatProvider;
-  using global::IS.GTNExpert.DAL.NSI.Export.EDS_B3;
-  using global::IS.GTNExpert.UI.Common.Forms;
   using ICSharpCode.SharpZipLib.GZip;
   using System.Web;
   using Microsoft.SqlServer.Management.Smo;
   using DevExpress.XtraEditors;
-  using IS.GTNExpert.Common;
   using Microsoft.SqlServer.Management.Common;
 
   using System.Security.Cryptography;
   using IS.GTNExpert.DAL.Revision;
-  using IS.GTNExpert.UI.Registration.Forms;
-  using IS.GTNExpert.Platform.Core.RBAC.BusinessModel;
   using IS.GTNExpert.DAL.Common.USMT;
-  using ConnectionInfo = IS.GTNExpert.Core.Data.ConnectionInfo;
 
   public partial class MainForm : DevExpress.XtraEditors.XtraForm
   {

@@ -18,9 +18,7 @@ using System.Xml.Serialization;
 using System.IO;
 using DevExpress.XtraGrid.Columns;
 using SMEVServiceLicense;
-using IS.GTNExpert.Platform.Encryption;
 using IS.GTNExpert.Platform.SyncDB;
-using IS.GTNExpert.Platform.SyncDB.EntityReferences;
 using IS.GTNExpert.DAL.Registration;
 
 #endregion Using directives

@@ -9,8 +9,6 @@ using IS.GTNExpert.DAL.Common;
 using IS.GTNExpert.Platform.Common;
 using IS.GTNExpert.UI.Common;
 using IS.GTNExpert.UI.Common.WinControls;
-using IS.GTNExpert.UI.Registration.Win.Common.Dialogs.Attraction;
-using IS.GTNExpert.UI.Registration.Win.DataEntity.Visitors;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -336,7 +336,7 @@ namespace IxvoDex.PguServiceReference {
                         listClaim}, this.onEndGetStatusDelegate, this.onGetStatusCompletedDelegate, userState);
         }
 
-        public System.Collections.Generic.List<IS.TALTATORExpert.DAL.EPGU.PguServiceReference.EisouStatement> FindClaims(string senderCode) {
+        public System.Collections.Generic.List<IS.GTNExpert.DAL.EPGU.PguServiceReference.EisouStatement> FindClaims(string senderCode) {
             return base.Channel.FindClaims(senderCode);
         }
 
@@ -346,7 +346,7 @@ namespace IxvoDex.PguServiceReference {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.Collections.Generic.List<IS.TALTATORExpert.DAL.EPGU.PguServiceReference.EisouStatement> EndFindClaims(System.IAsyncResult result) {
+        public System.Collections.Generic.List<IS.GTNExpert.DAL.EPGU.PguServiceReference.EisouStatement> EndFindClaims(System.IAsyncResult result) {
             return base.Channel.EndFindClaims(result);
         }
 
@@ -356,7 +356,7 @@ namespace IxvoDex.PguServiceReference {
         }
 
         private object[] OnEndFindClaims(System.IAsyncResult result) {
-            System.Collections.Generic.List<IS.TALTATORExpert.DAL.EPGU.PguServiceReference.EisouStatement> retVal = this.EndFindClaims(result);
+            System.Collections.Generic.List<IS.GTNExpert.DAL.EPGU.PguServiceReference.EisouStatement> retVal = this.EndFindClaims(result);
             return new object[] {
                     retVal};
         }

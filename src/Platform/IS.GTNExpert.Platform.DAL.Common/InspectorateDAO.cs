@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.GTNExpert.DAL.Common;
+using IS.GTNExpert.Platform.Core.Data;
+
+namespace IS.GTNExpert.Platform.DAL.Common
+{
+    public class InspectorateDAO
+    {
+        private readonly UnitOfWork _unitOfWork;
+
+        public InspectorateDAO(UnitOfWork unitOfWork)
+        {
+            _unitOfWork = unitOfWork;
+        }
+
+        /// <summary>
+        /// The inspectorate with this code; code 0 is the region's own (zero) inspectorate.
+        /// </summary>
+        public Inspectorate GetByCode(int code = 0)
+        {
+            return _unitOfWork.DbSet<Inspectorate>().FirstOrDefault(x => x.Code == code);
+        }
+
+        public Inspectorate GetZeroInspectorate()
+        {
+            return GetByCode(0);
+        }
+
+        /// <summary>
+        /// Every inspectorate except the zero one, of the given region when regionCode is set.
+        /// </summary>
+        public List<Inspectorate> GetAllWithoutZeroInspectorate(int? regionCode = null)
+        {
+            return _unitOfWork.DbSet<Inspectorate>()
+                .Where(x => x.Code != 0 && (regionCode == null || x.RegionCode == regionCode))
+                .ToList();
+        }
+    }
+}
