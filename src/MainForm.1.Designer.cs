@@ -68,6 +68,7 @@ namespace IxvoDex
             this.cbRecordLogging = new DevExpress.XtraEditors.CheckEdit();
             this.cbLogging = new DevExpress.XtraEditors.CheckEdit();
             this.progressBar = new DevExpress.XtraEditors.ProgressBarControl();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabControl3 = new System.Windows.Forms.TabControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();

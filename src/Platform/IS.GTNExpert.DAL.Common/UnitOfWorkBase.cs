@@ -4,16 +4,15 @@ using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.SqlClient;
 using System.Linq;
-using IS.GTNExpert.Platform.Core.Data;
 using IS.GTNExpert.Platform.DAL.Common;
 
 namespace IS.GTNExpert.DAL.Common
 {
     /// <summary>
     /// Entity Framework 6 context over the region database (SQL Server through System.Data.SqlClient).
-    /// The model is built once in code: the entities named below and every class of this assembly
-    /// marked [Table]; an entity without [Table] maps to the table "&lt;Name&gt;Set", and associations
-    /// without a key property use the column "&lt;Navigation&gt;_Id". No initializer, no migrations:
+    /// The model is built once in code from every class of this assembly marked [Table]; an entity
+    /// reached from them without [Table] maps to the table "&lt;Name&gt;Set", and associations without
+    /// a key property use the column "&lt;Navigation&gt;_Id". No initializer, no migrations:
     /// the schema is the database's own.
     /// </summary>
     public abstract class UnitOfWorkBase : DbContext
@@ -46,8 +45,7 @@ namespace IS.GTNExpert.DAL.Common
                 DataSource = server ?? string.Empty,
                 InitialCatalog = database ?? string.Empty,
                 UserID = login ?? string.Empty,
-                Password = password ?? string.Empty,
-                ConnectTimeout = 50
+                Password = password ?? string.Empty
             };
             return builder.ConnectionString;
         }
@@ -59,11 +57,6 @@ namespace IS.GTNExpert.DAL.Common
             {
                 builder.RegisterEntityType(type);
             }
-            builder.Entity<Inspectorate>();
-            builder.Entity<OptionType>();
-            builder.Entity<Option>().HasRequired(x => x.OptionType).WithMany().HasForeignKey(x => x.OptionType_Id);
-            builder.Entity<SynchronizationLogType>();
-            builder.Entity<SynchronizationLog>();
             builder.Types().Where(t => !t.IsDefined(typeof(TableAttribute), false)).Configure(c => c.ToTable(c.ClrType.Name + "Set"));
             return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2008")).Compile();
         }

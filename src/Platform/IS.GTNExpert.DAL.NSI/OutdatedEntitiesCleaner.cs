@@ -14,9 +14,19 @@ namespace IS.GTNExpert.DAL.NSI
             _dao = dao;
         }
 
-        public int GetEntitiesCount()
+        /// <summary>
+        /// Число записей или null, если базу прочитать не удалось (менеджер запускается и без базы).
+        /// </summary>
+        public int? GetEntitiesCount()
         {
-            return _dao.GetEntitiesCount();
+            try
+            {
+                return _dao.GetEntitiesCount();
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         public int ClearOutdatedEntities(long ageDays)

@@ -32,9 +32,12 @@ namespace IS.GTNExpert.Platform.DAL.Common
         /// </summary>
         public List<Inspectorate> GetAllWithoutZeroInspectorate(int? regionCode = null)
         {
-            return _unitOfWork.DbSet<Inspectorate>()
-                .Where(x => x.Code != 0 && (regionCode == null || x.RegionCode == regionCode))
-                .ToList();
+            var query = _unitOfWork.DbSet<Inspectorate>().Where(x => x.Code != 0);
+            if (regionCode != null)
+            {
+                query = query.Where(x => x.RegionCode == regionCode);
+            }
+            return query.ToList();
         }
     }
 }
