@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
+using IS.GTNExpert.DAL.Common;
+using IS.GTNExpert.Platform.DAL.Common;
 using IxvoDex;
 using Xunit;
 
@@ -12,7 +15,8 @@ namespace IxvoDex.Tests
 
     /// <summary>
     /// Points the program's settings folder at a temporary home and the settings at the stand-ins
-    /// that stubs/start runs (address and password from its environment, as .ci/run sets them).
+    /// that stubs/start runs (address and password from its environment, as .ci/run sets them),
+    /// and reaches the form's private members as its handlers do.
     /// </summary>
     public static class TestHome
     {
@@ -38,6 +42,59 @@ namespace IxvoDex.Tests
             OptionManager.AdminLogin = "sa";
             OptionManager.AdminPassword = Environment.GetEnvironmentVariable("IXVODEX_DB_PASSWORD") ?? "Stand-in-1";
             OptionManager.Save();
+        }
+
+        public static UnitOfWork Db()
+        {
+            Use();
+            return new UnitOfWork(OptionManager.ServerName, OptionManager.DatabaseName, OptionManager.AdminLogin,
+                OptionManager.AdminPassword);
+        }
+
+        public static void SetOption(long id, string value)
+        {
+            using (var unitOfWork = Db())
+            {
+                var option = new RegionOptionDAO(unitOfWork).Get(id);
+                if (option == null)
+                {
+                    option = unitOfWork.DbSet<RegionOption>().Add(new RegionOption { Id = id });
+                }
+                option.ValueData = value;
+                unitOfWork.SaveChanges();
+            }
+        }
+
+        /// <summary>
+        /// The main window as Program.Main makes it, with its handle created.
+        /// </summary>
+        public static MainForm OpenMainForm()
+        {
+            Use();
+            var form = new MainForm();
+            var handle = form.Handle;
+            return form;
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+            var type = target.GetType();
+            var field = type.GetField(name, flags);
+            return (T)(field != null ? field.GetValue(target) : type.GetProperty(name, flags).GetValue(target));
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            try
+            {
+                return target.GetType().GetMethod(method, flags).Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
         }
     }
 }
