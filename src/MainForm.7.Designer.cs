@@ -1152,6 +1152,15 @@ namespace IxvoDex
             this.dateTimePicker2.Name = "dateTimePicker2";
             this.dateTimePicker2.Size = new System.Drawing.Size(150, 21);
             this.dateTimePicker2.TabIndex = 43;
+            this.lcSendReport.Controls.Add(this.scheduledReportDataWinControl1);
+            // 
+            // scheduledReportDataWinControl1
+            // 
+            this.scheduledReportDataWinControl1.Location = new System.Drawing.Point(12, 12);
+            this.scheduledReportDataWinControl1.Name = "scheduledReportDataWinControl1";
+            this.scheduledReportDataWinControl1.Size = new System.Drawing.Size(752, 377);
+            this.scheduledReportDataWinControl1.TabIndex = 4;
+            this.layoutControlItem1.Control = this.scheduledReportDataWinControl1;
             this.groupBox14.Controls.Add(this.simpleButton3);
             // 
             // simpleButton3
