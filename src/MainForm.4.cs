@@ -747,11 +747,13 @@ namespace IxvoDex
             this.Tray.ContextMenu = menu;
 
             Tray.Visible = true;
+            // ShowInTaskbar recreates the window handle, so it changes before the form is
+            // minimized (Mono hangs recreating a minimized window).
+            ShowInTaskbar = !isPut;
             // Minimizing the form fires Resize again, which calls PutToTray once more. That
             // rebuilds the menu and shows the balloon again, but it does not loop, because the
             // state is already Minimized.
             this.WindowState = isPut ? FormWindowState.Minimized : FormWindowState.Normal;
-            ShowInTaskbar = !isPut;
 
             this.Tray.ShowBalloonTip(20000, "Менеджер сервера Гостехнадзор Эксперт", "Для открытия Менеджера сервера щелкните мышкой по иконке.", ToolTipIcon.Info);
         }
