@@ -554,10 +554,9 @@ namespace IxvoDex
                 var state = smevLogsCleanStatistics.State;
                 //Дата запуска планировщика
                 string labelLastSmevLogsCleanDateServiceValue = string.Format("{0:dd.MM.yyyy HH:mm}", smevLogsCleanStatistics.LastDate);
-                // LastDate.Value throws when no run has been recorded yet. The integer quotient
-                // PeriodNotificationsClean / 3600 is passed to AddDays. For example, 7200 gives 2
-                // days and 5400 gives 1 day, because the fractional part is dropped.
-                string labelNextSmevLogsCleanDateServiceValue = string.Format("{0:dd.MM.yyyy HH:mm}", smevLogsCleanStatistics.LastDate.Value.AddDays(OptionManager.PeriodNotificationsClean / 3600));
+                // LastDate.Value throws when no run has been recorded yet. The next run is the
+                // last one plus the SMEV cleanup period, which is in days.
+                string labelNextSmevLogsCleanDateServiceValue = string.Format("{0:dd.MM.yyyy HH:mm}", smevLogsCleanStatistics.LastDate.Value.AddDays(OptionManager.PeriodSmevClean));
                 labelLastSmevLogsCleanDateService.Text = labelLastSmevLogsCleanDateServiceValue;
                 labelNextSmevLogsCleanDateService.Text = labelNextSmevLogsCleanDateServiceValue;
                 //Дата запуска очистки очередей
