@@ -10,9 +10,9 @@ namespace IxvoDex
         public static bool Processed;
 
         /// <summary>
-        /// Built once when the class is first used; later option changes are not reflected.
+        /// Built from the current options each time it is read, so new settings take effect at once.
         /// </summary>
-        public static string ConnectionStringServer = "Data Source=" + OptionManager.ServerName +
+        public static string ConnectionStringServer => "Data Source=" + OptionManager.ServerName +
                                                       ";Initial Catalog=" + OptionManager.DatabaseName +
                                                       ";User Id=" + OptionManager.AdminLogin +
                                                       ";Password=" + OptionManager.AdminPassword +

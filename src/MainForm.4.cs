@@ -242,8 +242,8 @@ namespace IxvoDex
         public void Test()
         {
             // The shared Processed flag stops the next timer tick from running a second query
-            // while one is still under way. The early return in the catch below leaves the flag
-            // set, so after one database error no further refresh ever runs.
+            // while one is still under way. The catch below clears it again, so the refresh
+            // resumes once the database is reachable.
             if (IsHandleCreated && !ConnectionConsts.Processed)
             {
                 ConnectionConsts.Processed = true;
@@ -294,6 +294,7 @@ namespace IxvoDex
                     {
                         labelBaseStatus.Text = "Недоступна";
                         labelBaseStatus.ForeColor = Color.Red;
+                        ConnectionConsts.Processed = false;
                         return;
                     }
                 }
@@ -707,9 +708,9 @@ namespace IxvoDex
             // The parts of the name are cut to 150 and 90 characters to keep the path within the
             // Windows length limit. The name only goes down to the minute, so a second entry for
             // the same report and recipient within one minute overwrites the first, since
-            // File.Create truncates the file. The culture's short date is used; if it contains
-            // '/', Path.Combine treats it as a path separator.
-            StreamWriter sw = new StreamWriter(File.Create(Path.Combine(Application.StartupPath, "ScheduledReports", "Logs", DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), DateTime.Now.Day.ToString(), "log_" + reportName.Substring(0, reportName.Length > 150 ? 150 : reportName.Length) + "_" + receiverMail.Substring(0, receiverMail.Length > 90 ? 90 : receiverMail.Length) + "_" + DateTime.Now.ToShortDateString() + "_" + DateTime.Now.ToShortTimeString().Replace(":", ".") + ".txt")));
+            // File.Create truncates the file. The culture's short date is used, with '/' (as in
+            // the invariant and US cultures) made '.' so that it is not taken as a path separator.
+            StreamWriter sw = new StreamWriter(File.Create(Path.Combine(Application.StartupPath, "ScheduledReports", "Logs", DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), DateTime.Now.Day.ToString(), "log_" + reportName.Substring(0, reportName.Length > 150 ? 150 : reportName.Length) + "_" + receiverMail.Substring(0, receiverMail.Length > 90 ? 90 : receiverMail.Length) + "_" + DateTime.Now.ToShortDateString().Replace("/", ".") + "_" + DateTime.Now.ToShortTimeString().Replace(":", ".") + ".txt")));
             sw.Write(message);
             sw.Flush();
             sw.Close();
