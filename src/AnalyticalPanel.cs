@@ -85,11 +85,11 @@ namespace IxvoDex
                 return;
             }
 
-            // The loop never exits; after the initial cancellation check, only the
-            // OneLoad/OneClear flags and the schedule decide what runs, and the loop spins without
-            // pause when neither applies.
-            while (true)
+            // The loop runs until the worker is cancelled; the OneLoad/OneClear flags and the
+            // schedule decide what runs, checked every 100 ms.
+            while (!_worker.CancellationPending)
             {
+                System.Threading.Thread.Sleep(100);
                 // A manual request (OneLoad) runs even when the schedule is off or the next date
                 // is not yet due.
                 if ((OptionManager.PanelUseSchedule && OptionManager.PanelNextDateDownload != null
@@ -126,6 +126,7 @@ namespace IxvoDex
                     ChangeButtonsAvailability(true, false, true);
                 }
             }
+            e.Cancel = true;
         }
 
         /// <summary>

@@ -186,9 +186,9 @@ namespace IxvoDex
             bool result = true;
             try
             {
-                // Keeps the leading backslash, e.g. "C:\b\x.bak" becomes "\x.bak", so it can be
-                // appended to BackupDirectory directly.
-                string bakFilePath = destinationPath.Remove(0, destinationPath.LastIndexOf(@"\"));
+                // Keeps the leading backslash (or slash, in a path of this machine), e.g. "C:\b\x.bak"
+                // becomes "\x.bak", so it can be appended to BackupDirectory directly.
+                string bakFilePath = destinationPath.Remove(0, destinationPath.LastIndexOfAny(new[] { '\\', '/' }));
                 errorMessage = "";
 
 

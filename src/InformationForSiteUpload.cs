@@ -878,6 +878,7 @@ namespace IxvoDex
             }
 
             string res1Body = new StreamReader(res1.GetResponseStream()).ReadToEnd().Trim();
+            res1.Close();
 
             // Success is decided only by the response text containing this phrase; the HTTP status
             // is not checked here. Any other body counts as an error.

@@ -188,6 +188,8 @@ namespace IxvoDex
             this.chbAutorun = new DevExpress.XtraEditors.CheckEdit();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.Tray = new System.Windows.Forms.NotifyIcon(this.components);
+            // Mono's NotifyIcon(IContainer) leaves the container alone: add the icon, so that Dispose takes it off.
+            this.components.Add(this.Tray);
             this.btnClear = new DevExpress.XtraEditors.SimpleButton();
             this.btnStop = new DevExpress.XtraEditors.SimpleButton();
             this.btnOptions = new DevExpress.XtraEditors.SimpleButton();

@@ -551,6 +551,10 @@ namespace IxvoDex
             // value.
             tbSendFNSNumber.Text = OptionManager.NumberTestSendFNS?.ToString();
 
+            // Отправка во ФГИС ЕРП
+            if (OptionManager.NextDateSendERP != null)
+                dateTimePickerFgisErp.Value = (DateTime)OptionManager.NextDateSendERP;
+
             // The connection settings are copied into Current before the sync threads below are
             // started.
             Current.ServerName = OptionManager.ServerName;

@@ -237,6 +237,8 @@ namespace IxvoDex
             if (folderBrowserDialog2.ShowDialog() == DialogResult.OK)
             {
                 beImportPath.Text = folderBrowserDialog2.SelectedPath;
+                // EditValueChanging saved the path that was there before; save the chosen one.
+                SaveSettings();
             }
         }
         /// <summary>
@@ -247,6 +249,8 @@ namespace IxvoDex
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 beExportPath.Text = folderBrowserDialog1.SelectedPath;
+                // EditValueChanging saved the path that was there before; save the chosen one.
+                SaveSettings();
             }
         }
         /// <summary>

@@ -464,7 +464,6 @@ namespace IxvoDex
             btnStartEPGUFull.Enabled = false;
             btnStopEPGU.Enabled = true;
 
-            _informationForSiteUpload.oneLoad = true;
             _informationForSiteUpload.isFull = isFull;
             if (isFull)
             {
@@ -559,6 +558,8 @@ namespace IxvoDex
                 }
 
             }
+            // The run is asked for only now, so that it starts with the versions set above.
+            _informationForSiteUpload.oneLoad = true;
         }
 
         private void btnStartEPGUFull_Click(object sender, EventArgs e)

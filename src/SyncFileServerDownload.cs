@@ -493,7 +493,7 @@ namespace IxvoDex
                     {
                         SynchronizationLog record = new SynchronizationLog();
                         record.RecordDate = DateTime.Now;
-                        record.RecordText = "Приём файла " + _fileName.Substring(_fileName.LastIndexOf("\\") + 1) + " из инспекции №" + inspCode.ToString() + " выполнен успешно";
+                        record.RecordText = "Приём файла " + _fileName.Substring(_fileName.LastIndexOfAny(new[] { '\\', '/' }) + 1) + " из инспекции №" + inspCode.ToString() + " выполнен успешно";
                         record.SynchronizationLogType = unitOfWork.DbSet<SynchronizationLogType>().FirstOrDefault(x => x.Id == SynchronizationLogTypeConsts.FileImport);
                         record.Inspectorate = unitOfWork.DbSet<Inspectorate>().FirstOrDefault(x => x.Id == inspectorate_Id);
                         new IS.GTNExpert.DAL.Common.SynchronizationLogDAO(unitOfWork).Add(record);
@@ -504,7 +504,7 @@ namespace IxvoDex
                 {
                 }
 
-                string newtmp = _fileName.Substring(0, _fileName.LastIndexOf("\\") + 1) + "Archive" + _fileName.Substring(_fileName.LastIndexOf("\\") + 1, _fileName.Length - _fileName.LastIndexOf("\\") - 1);
+                string newtmp = _fileName.Substring(0, _fileName.LastIndexOfAny(new[] { '\\', '/' }) + 1) + "Archive" + _fileName.Substring(_fileName.LastIndexOfAny(new[] { '\\', '/' }) + 1, _fileName.Length - _fileName.LastIndexOfAny(new[] { '\\', '/' }) - 1);
 
 
                 if (System.IO.File.Exists(newtmp))

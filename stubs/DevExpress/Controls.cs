@@ -7,8 +7,23 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>
+    /// A form that raises Load once, as on .NET: Mono raises it again each time the window is made
+    /// anew (e.g. when ShowInTaskbar changes).
+    /// </summary>
     public class XtraForm : Form
     {
+        private bool loaded;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (loaded)
+            {
+                return;
+            }
+            loaded = true;
+            base.OnLoad(e);
+        }
     }
 
     public static class XtraMessageBox

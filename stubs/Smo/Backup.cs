@@ -105,18 +105,25 @@ namespace Microsoft.SqlServer.Management.Smo
                 command.CommandText += " WITH " + string.Join(", ", options);
             }
             var connection = server.ConnectionContext.SqlConnectionObject;
+            var errors = new List<string>();
             SqlInfoMessageEventHandler onMessage = (sender, e) =>
             {
                 foreach (SqlError error in e.Errors)
                 {
                     var match = Regex.Match(error.Message, @"\d+");
-                    if (error.Number == 3211 && match.Success)
+                    if (error.Class > 10)
+                    {
+                        errors.Add(error.Message);
+                    }
+                    else if (error.Number == 3211 && match.Success)
                     {
                         PercentComplete?.Invoke(this, new PercentCompleteEventArgs(int.Parse(match.Value)));
                     }
                 }
             };
             connection.InfoMessage += onMessage;
+            // Messages are then raised as they arrive, not when the statement ends; errors come as messages too.
+            connection.FireInfoMessageEventOnUserErrors = true;
             try
             {
                 command.Connection = connection;
@@ -125,8 +132,13 @@ namespace Microsoft.SqlServer.Management.Smo
             }
             finally
             {
+                connection.FireInfoMessageEventOnUserErrors = false;
                 connection.InfoMessage -= onMessage;
                 command.Dispose();
+            }
+            if (errors.Count > 0)
+            {
+                throw new InvalidOperationException(string.Join(Environment.NewLine, errors));
             }
         }
     }

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: listens for TDS on 127.0.0.1 and serves each client with a session on PostgreSQL.
 // Usage: SqlServer --port 14330 --login sa --password X --pg "Host=127.0.0.1;Username=u;Password=p"
-//                  [--database GTNExpert] [--trace]
+//                  [--database GTNExpert] [--backup-dir DIR] [--trace]
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -14,6 +14,7 @@ sealed class Options
     public string Password = "";
     public string Pg = "Host=127.0.0.1";
     public string Database = "GTNExpert";
+    public string BackupDir = Path.Combine(AppContext.BaseDirectory, "backup");
     public bool Trace;
 }
 
@@ -41,6 +42,7 @@ static class Program
                 case "--password": opt.Password = args[++i]; break;
                 case "--pg": opt.Pg = args[++i]; break;
                 case "--database": opt.Database = args[++i]; break;
+                case "--backup-dir": opt.BackupDir = Path.GetFullPath(args[++i]); break;
                 case "--trace": opt.Trace = true; break;
                 default:
                     Console.Error.WriteLine("Неизвестный параметр " + args[i]);
@@ -48,6 +50,7 @@ static class Program
             }
         }
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        Directory.CreateDirectory(opt.BackupDir);
         var listener = new TcpListener(IPAddress.Loopback, opt.Port);
         listener.Start();
         Log($"SQL Server stand-in listening on 127.0.0.1,{opt.Port}, login {opt.Login}");

@@ -29,6 +29,7 @@ sealed class Catalog
     public readonly HashSet<string> BoolColumns = new(StringComparer.OrdinalIgnoreCase);
     public readonly Dictionary<string, string> Identity = new(StringComparer.OrdinalIgnoreCase);
     public readonly Dictionary<string, char> Routines = new(StringComparer.OrdinalIgnoreCase);
+    public readonly Dictionary<string, string> ColumnTypes = new(StringComparer.OrdinalIgnoreCase);
 }
 
 static class TSql
@@ -134,7 +135,7 @@ static class TSql
     {
         "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "IF", "ELSE", "EXEC", "EXECUTE", "USE", "BEGIN",
         "END", "COMMIT", "ROLLBACK", "SAVE", "CREATE", "DROP", "ALTER", "TRUNCATE", "PRINT", "RETURN", "WITH",
-        "MERGE", "WHILE", "GRANT", "BACKUP", "RESTORE",
+        "MERGE", "WHILE", "GRANT", "BACKUP", "RESTORE", "KILL",
     };
 
     /// <summary>Splits a batch into statements: at ';' and, as T-SQL allows, before a statement's first word.</summary>
@@ -221,7 +222,8 @@ static class TSql
     private static bool ContinuesStatement(string w, string head, string prev, bool seenValues, bool seenSelect, bool seenSet, bool seenMain)
     {
         // A CTE after the start of a statement is a table hint (T-SQL wants ';' before a CTE).
-        if (head is "CREATE" or "ALTER" || w == "WITH")
+        // A MERGE holds UPDATE, INSERT and SELECT and ends only at ';'.
+        if (head is "CREATE" or "ALTER" or "MERGE" || w == "WITH")
         {
             return true;
         }
@@ -276,7 +278,7 @@ sealed class Rewriter
         "TABLE", "TRUNCATE", "DROP", "CREATE", "INDEX", "VIEW", "COALESCE", "NULLIF", "LOCALTIMESTAMP", "PERCENT",
         "TIES", "INTERVAL", "AT", "TIME", "ZONE", "RECURSIVE", "PRIMARY", "KEY", "REFERENCES", "CONSTRAINT", "UNIQUE",
         "CHECK", "FOREIGN", "CURRENT_USER", "ILIKE", "SIMILAR", "RANGE", "PRECEDING", "FOLLOWING", "UNBOUNDED",
-        "CURRENT", "FILTER", "WITHIN", "OF", "ANY", "EXTRACT", "IF",
+        "CURRENT", "FILTER", "WITHIN", "OF", "ANY", "EXTRACT", "IF", "MATCHED",
     };
 
     private static readonly HashSet<string> TableHints = new(StringComparer.OrdinalIgnoreCase)
@@ -285,11 +287,18 @@ sealed class Rewriter
         "READCOMMITTED", "PAGLOCK", "SERIALIZABLE", "REPEATABLEREAD", "NOWAIT",
     };
 
+    /// <summary>SQL Server's system views that the program reads, over PostgreSQL's catalog.</summary>
+    private static readonly Dictionary<string, string> SystemViews = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["sysprocesses"] = "SELECT pid AS spid, CAST(datid AS integer) AS dbid FROM pg_stat_activity WHERE backend_type = 'client backend'",
+    };
+
     private readonly Catalog _cat;
     public long RowCount;
     public long? Identity;
     public bool InTransaction;
     public string Login = "sa";
+    public string BackupDirectory = "";
 
     /// <summary>True when the last rewritten INSERT returns the identity it made.</summary>
     public bool ReturnsIdentity;
@@ -334,6 +343,7 @@ sealed class Rewriter
         string limit = null;
         string insertTable = null;
         var expectInsertTable = false;
+        var mergeTarget = MergeTarget(t);
 
         for (var i = 0; i < t.Count; i++)
         {
@@ -355,8 +365,19 @@ sealed class Rewriter
             }
             switch (tok.Kind)
             {
-                case K.Str:
                 case K.Param:
+                    // MERGE ... USING (SELECT @p AS c, ...): the parameter takes the type of the target's column c,
+                    // as SQL Server converts it on assignment (a NULL parameter has no type of its own).
+                    var asAt = next != null && next.Is("AS") ? TSql.NextSig(t, ni) : -1;
+                    if (mergeTarget != null && asAt >= 0 && t[asAt].IsName &&
+                        _cat.ColumnTypes.TryGetValue(mergeTarget + "." + t[asAt].Text, out var columnType))
+                    {
+                        sb.Append("CAST(").Append(tok.Text).Append(" AS ").Append(columnType).Append(')');
+                        break;
+                    }
+                    sb.Append(tok.Text);
+                    break;
+                case K.Str:
                     sb.Append(tok.Text);
                     break;
                 case K.Num:
@@ -396,10 +417,28 @@ sealed class Rewriter
                         i = ni;
                         break;
                     }
+                    // MERGE's UPDATE SET o.c = ...: PostgreSQL takes the target's column unqualified.
+                    if (mergeTarget != null && frames.Count == 0 && next != null && next.Is(".") && prev != null &&
+                        (prev.Is("SET") || prev.Is(",")))
+                    {
+                        var column = TSql.NextSig(t, ni);
+                        var eq = column >= 0 ? TSql.NextSig(t, column) : -1;
+                        if (eq >= 0 && t[eq].Is("="))
+                        {
+                            i = ni;
+                            break;
+                        }
+                    }
                     if (expectInsertTable && !tok.Is("INTO"))
                     {
                         expectInsertTable = false;
                         insertTable = tok.Text;
+                    }
+                    if (SystemViews.TryGetValue(tok.Text, out var view) && !_cat.Names.ContainsKey(tok.Text))
+                    {
+                        var aliased = next != null && (next.Is("AS") || (next.IsName && !Keywords.Contains(next.Text)));
+                        sb.Append('(').Append(view).Append(')').Append(aliased ? "" : " AS " + Name(tok.Text));
+                        break;
                     }
                     if (tok.Kind == K.Quoted || (prev != null && prev.Is(".")))
                     {
@@ -443,6 +482,17 @@ sealed class Rewriter
                     if (next != null && next.Is("("))
                     {
                         i = Function(t, i, ni, open, sb, ref pendingFunc, ref pendingAfter);
+                        break;
+                    }
+                    if (w == "MERGE" && mergeTarget != null)
+                    {
+                        sb.Append("MERGE");
+                        if (next != null && !next.Is("INTO")) sb.Append(" INTO");
+                        break;
+                    }
+                    if (w == "INSERT" && mergeTarget != null)
+                    {
+                        sb.Append("INSERT");
                         break;
                     }
                     if (w == "INSERT")
@@ -491,6 +541,22 @@ sealed class Rewriter
     public string Name(string name)
     {
         return "\"" + (_cat.Names.TryGetValue(name, out var exact) ? exact : name).Replace("\"", "\"\"") + "\"";
+    }
+
+    /// <summary>The table a MERGE statement writes, or null for any other statement.</summary>
+    private static string MergeTarget(List<Tok> t)
+    {
+        var i = TSql.NextSig(t, -1);
+        if (i < 0 || !t[i].Is("MERGE"))
+        {
+            return null;
+        }
+        string name = null;
+        for (i = TSql.NextSig(t, i); i >= 0 && (t[i].IsName || t[i].Is(".")) && !t[i].Is("AS") && !t[i].Is("USING"); i = TSql.NextSig(t, i))
+        {
+            if (t[i].IsName && !t[i].Is("INTO")) name = t[i].Text;
+        }
+        return name;
     }
 
     private static bool IsDboAfter(List<Tok> t, int dot)
@@ -617,6 +683,15 @@ sealed class Rewriter
             case "DB_NAME":
                 sb.Append("current_database()");
                 return close;
+            case "DB_ID":
+                sb.Append("(SELECT CAST(oid AS integer) FROM pg_database WHERE datname = ");
+                if (close == TSql.NextSig(t, paren))
+                {
+                    sb.Append("current_database())");
+                    return close;
+                }
+                pendingAfter = ")";
+                return i;
             case "NEWID":
                 sb.Append("gen_random_uuid");
                 return i;
@@ -660,7 +735,7 @@ sealed class Rewriter
                 {
                     if (t[j].Kind is K.Num or K.Word) typeArgs.Add(t[j].Text);
                 }
-                var inner = new Rewriter(_cat) { Identity = Identity, RowCount = RowCount, InTransaction = InTransaction, Login = Login };
+                var inner = new Rewriter(_cat) { Identity = Identity, RowCount = RowCount, InTransaction = InTransaction, Login = Login, BackupDirectory = BackupDirectory };
                 sb.Append("CAST(").Append(inner.Rewrite(t.GetRange(comma + 1, second - comma - 1))).Append(" AS ")
                     .Append(MapType(typeName, typeArgs)).Append(')');
                 return close;
@@ -742,10 +817,11 @@ sealed class Rewriter
         }
     }
 
-    private static string ServerProperty(string p)
+    private string ServerProperty(string p)
     {
         switch (p.ToLowerInvariant())
         {
+            case "instancedefaultbackuppath": return "'" + BackupDirectory.Replace("'", "''") + "'";
             case "productversion": return "'" + ProductVersion + "'";
             case "productmajorversion": return "'13'";
             case "productlevel": return "'SP1'";

@@ -10,7 +10,7 @@ namespace SqlServer;
 
 sealed record Param(string Name, object Value, NpgsqlDbType Type);
 
-sealed class Session
+sealed partial class Session
 {
     private static int _nextSpid = 50;
     private readonly TcpClient _client;
@@ -54,6 +54,7 @@ sealed class Session
         }
         finally
         {
+            Register(0);
             _pg?.Dispose();
             _client.Close();
         }
@@ -121,6 +122,19 @@ sealed class Session
         {
             db = _opt.Database;
         }
+        // Idle connection resiliency (SQL Server 2014 on): session recovery, when the client asks for it, is
+        // acknowledged; the client then reconnects by itself when its pooled connection was ended (KILL).
+        var recovery = false;
+        if ((msg[27] & 0x10) != 0)
+        {
+            r.Pos = 56;
+            var at = BitConverter.ToInt32(msg, r.UShort());
+            while (at + 5 <= msg.Length && msg[at] != 0xFF)
+            {
+                recovery |= msg[at] == 1;
+                at += 5 + BitConverter.ToInt32(msg, at + 1);
+            }
+        }
         var w = new TdsWriter();
         if (user != _opt.Login || pass != _opt.Password)
         {
@@ -148,6 +162,13 @@ sealed class Session
         w.EnvChange(7, TdsWriter.Collation, Array.Empty<byte>());
         w.EnvChange(2, "us_english", "");
         w.LoginAck("Microsoft SQL Server", 13, 0, 4001);
+        if (recovery)
+        {
+            w.Byte(0xAE);
+            w.Byte(1);
+            w.Int(0);
+            w.Byte(0xFF);
+        }
         w.EnvChange(4, packetSize.ToString(), "4096");
         w.DoneToken(TdsWriter.Done, 0, 0, 0);
         _tds.Send(4, w.ToArray());
@@ -157,15 +178,17 @@ sealed class Session
 
     private void Connect(string db)
     {
-        var csb = new NpgsqlConnectionStringBuilder(_opt.Pg) { Database = db };
+        // One PostgreSQL backend per session, so that KILL of a session's backend ends the session.
+        var csb = new NpgsqlConnectionStringBuilder(_opt.Pg) { Database = db, Pooling = false };
         var pg = new NpgsqlConnection(csb.ConnectionString);
         pg.Open();
+        Register(pg.ProcessID);
         pg.Notice += (_, e) => _w?.Message(false, 0, 0, e.Notice.MessageText, _server);
         _pg?.Dispose();
         _pg = pg;
         _database = db;
         _cat = LoadCatalog();
-        _rw = new Rewriter(_cat) { Login = _opt.Login };
+        _rw = new Rewriter(_cat) { Login = _opt.Login, BackupDirectory = _opt.BackupDir };
     }
 
     private Catalog LoadCatalog()
@@ -173,7 +196,8 @@ sealed class Session
         var cat = new Catalog();
         const string sql = @"
 SELECT c.relname, a.attname, t.typname,
-       a.attidentity <> '' OR coalesce(pg_get_expr(d.adbin, d.adrelid), '') LIKE 'nextval(%'
+       a.attidentity <> '' OR coalesce(pg_get_expr(d.adbin, d.adrelid), '') LIKE 'nextval(%',
+       format_type(a.atttypid, a.atttypmod)
 FROM pg_class c
 JOIN pg_namespace n ON n.oid = c.relnamespace
 JOIN pg_attribute a ON a.attrelid = c.oid AND a.attnum > 0 AND NOT a.attisdropped
@@ -191,6 +215,7 @@ WHERE n.nspname = 'public';";
             var column = r.GetString(1);
             cat.Names.TryAdd(table, table);
             cat.Names.TryAdd(column, column);
+            cat.ColumnTypes[table + "." + column] = r.GetString(4);
             if (r.GetString(2) == "bool")
             {
                 cat.BoolColumns.Add(column);
@@ -312,8 +337,8 @@ WHERE n.nspname = 'public';";
         catch (Exception ex)
         {
             error = true;
-            Program.Log("error: " + (ex is NotSupportedException or NpgsqlException ? ex.Message : ex.ToString()));
-            _w.Message(true, 50000, 16, ex.Message, _server);
+            Program.Log("error: " + (ex is NotSupportedException or NpgsqlException or ServerError ? ex.Message : ex.ToString()));
+            _w.Message(true, (ex as ServerError)?.Number ?? 50000, 16, ex.Message, _server);
         }
         var moreFlag = more ? TdsWriter.DoneMore : (ushort)0;
         if (inProc)
@@ -609,6 +634,15 @@ WHERE n.nspname = 'public';";
             case "PRINT":
                 var text = Convert.ToString(Scalar("SELECT CAST((" + _rw.Rewrite(Rest(s)) + ") AS text)", ps));
                 _w.Message(false, 0, 0, text, _server);
+                return i + 1;
+            case "BACKUP":
+            case "RESTORE":
+                BackupOrRestore(s.Where(x => x.Kind != K.Space).ToList(), ps);
+                StatementDone(0, 0, false);
+                return i + 1;
+            case "KILL":
+                Kill(Convert.ToInt32(Scalar("SELECT " + _rw.Rewrite(Rest(s)), ps)));
+                StatementDone(0, 0, false);
                 return i + 1;
             case "DECLARE":
                 throw new NotSupportedException("DECLARE не поддерживается");

@@ -267,14 +267,15 @@ sealed class TdsStream
         return true;
     }
 
-    public void Send(byte type, byte[] payload)
+    /// <summary>Sends a message; with end false, a part of it (the client reads its tokens at once).</summary>
+    public void Send(byte type, byte[] payload, bool end = true)
     {
         var max = PacketSize - 8;
         var offset = 0;
         do
         {
             var n = Math.Min(max, payload.Length - offset);
-            var last = offset + n >= payload.Length;
+            var last = end && offset + n >= payload.Length;
             var len = n + 8;
             _s.Write(new byte[] { type, (byte)(last ? 1 : 0), (byte)(len >> 8), (byte)len, (byte)(Spid >> 8), (byte)Spid, ++_packetId, 0 });
             _s.Write(payload, offset, n);

@@ -25,6 +25,24 @@ namespace IS.GTNExpert.Core.Data
     }
 
     /// <summary>
+    /// Checkups of one inspectorate for the period of the consolidated checkup report, by kind.
+    /// </summary>
+    public class CheckupReportView
+    {
+        public int? InspectorateCode { get; set; }
+        public string InspectorateName { get; set; }
+        public int? TotalCount { get; set; }
+        public int? TractorCount { get; set; }
+        public int? TrailerCount { get; set; }
+        public int? CarCount { get; set; }
+        public int? RoadBuildingCount { get; set; }
+        public int? AgriculturalCount { get; set; }
+        public int? MiniousCount { get; set; }
+        public int? OtherCount { get; set; }
+        public int? PassedCount { get; set; }
+    }
+
+    /// <summary>
     /// Certificates issued by one inspectorate.
     /// </summary>
     public class ReportMediumView

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
@@ -40,11 +39,15 @@ namespace IS.GTNExpert.Platform.SyncDB
         };
 
         /// <summary>
-        /// Text of the command that merges one received row into a table.
+        /// Text of the command that merges one received row into a table, a format whose items are:
+        /// {0} the table, {1} the row's values as "@c AS c", {2} "o.c = n.c" for the update, {3} the
+        /// columns and {4} the values ("n.c") of the insert.
         /// </summary>
         public static string GetRegionMergeInsertCommand(SqlConnection connection, string tableName)
         {
-            throw new NotImplementedException("J9");
+            return "MERGE {0} AS o USING (SELECT {1}) AS n ON o.Id = n.Id " +
+                "WHEN MATCHED THEN UPDATE SET {2} " +
+                "WHEN NOT MATCHED THEN INSERT ({3}) VALUES ({4});";
         }
 
         /// <summary>
