@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using IS.GTNExpert.Core.Data;
 using IS.GTNExpert.Core.Data.Consts;
+using IS.GTNExpert.Platform.DAL.Common;
 using Xunit;
 
 namespace IxvoDex.Tests
@@ -23,6 +24,10 @@ namespace IxvoDex.Tests
         public void ScheduledLoadFillsCacheAndClearEmptiesIt()
         {
             TestHome.Use();
+            Current.ServerName = OptionManager.ServerName;
+            Current.DatabaseName = OptionManager.DatabaseName;
+            Current.DbAdminLogin = OptionManager.AdminLogin;
+            Current.DbAdminPassword = OptionManager.AdminPassword;
             var y = DateTime.Now.Year;
             AddRows(y);
             var events = new ConcurrentQueue<Tuple<int, AnalyticalPanel.AnalyticalPanelState>>();
@@ -44,7 +49,7 @@ namespace IxvoDex.Tests
                 worker.RunWorkerAsync();
 
                 Assert.True(SpinWait.SpinUntil(() => events.Any(x => x.Item1 == -3), 300000), "загрузка не закончилась");
-                Assert.Empty(events.Where(x => x.Item1 == -2).Select(x => x.Item2.log));
+                Assert.Equal("", string.Join("\n", events.Where(x => x.Item1 == -2).Select(x => x.Item2.log)));
                 Assert.InRange(OptionManager.PanelNextDateDownload.Value, DateTime.Now.AddDays(2).AddMinutes(-10), DateTime.Now.AddDays(2));
 
                 using (var db = TestHome.Db())
