@@ -1,5 +1,7 @@
+using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Threading;
 
 namespace IxvoDex
 {
@@ -21,17 +23,35 @@ namespace IxvoDex
 
         public bool Ping()
         {
-            return Channel.Ping();
+            return WithoutContext(() => Channel.Ping());
         }
 
         public string GetServiceVersion()
         {
-            return Channel.GetServiceVersion();
+            return WithoutContext(() => Channel.GetServiceVersion());
         }
 
         public string GetServiceFolder()
         {
-            return Channel.GetServiceFolder();
+            return WithoutContext(() => Channel.GetServiceFolder());
+        }
+
+        /// <summary>
+        /// Makes a call without the caller's synchronization context: Mono's HttpWebRequest goes on with
+        /// its work there, so a call from the window's thread, which waits for the reply, would wait forever.
+        /// </summary>
+        private static T WithoutContext<T>(Func<T> call)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 

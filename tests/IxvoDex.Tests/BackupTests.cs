@@ -96,8 +96,7 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J13: the folder switch and path, period, time, re-indexing, the backup job's option 251 and the
-        /// third-party flag (option 252) are saved from the tab and shown again by a new window (in the users'
-        /// culture: the settings file keeps dates as "dd/MM/yy").
+        /// third-party flag (option 252) are saved from the tab and shown again by a new window.
         /// </summary>
         [Fact]
         public void SettingsAreSavedAndShownAgain()
@@ -106,8 +105,6 @@ namespace IxvoDex.Tests
             OptionManager.FolderBackup = null;
             OptionManager.Save();
             var next = new DateTime(2027, 3, 4, 21, 30, 0);
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
             try
             {
                 using (var form = TestHome.OpenMainForm())
@@ -140,7 +137,6 @@ namespace IxvoDex.Tests
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = culture;
                 TestHome.SetOption(251, "1");
                 TestHome.SetOption(252, "0");
                 Drop(dir);

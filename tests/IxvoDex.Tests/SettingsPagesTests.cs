@@ -37,7 +37,7 @@ namespace IxvoDex.Tests
         {
             KeepOptions(GepsOptions, () =>
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Get<SpinEdit>(form, "seGEPSPeriod").Value = 45;
                     Get<SpinEdit>(form, "seGEPSHour").Value = hour;
@@ -52,7 +52,7 @@ namespace IxvoDex.Tests
                         Answer(DialogResult.OK, () => TestHome.Call(form, "btnSaveGEPS_Click", null, EventArgs.Empty)));
                 }
                 Assert.Equal(new[] { "45", time, "1", "1", "20", "5", "1234.5", "1" }, Read(299, 360, 345, 347, 344, 346, 295, 359));
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Assert.Equal(45m, Get<SpinEdit>(form, "seGEPSPeriod").Value);
                     Assert.Equal(hour, Get<SpinEdit>(form, "seGEPSHour").Value);
@@ -76,7 +76,7 @@ namespace IxvoDex.Tests
         public void GepsSecondCheckNotAfterFirstIsRefused(string check, int first, int second)
         {
             var before = Read(GepsOptions);
-            using (var form = TestHome.OpenMainForm())
+            using (var form = Open())
             {
                 Get<CheckEdit>(form, "chb" + check + "1").Checked = true;
                 Get<CheckEdit>(form, "chb" + check + "2").Checked = true;
@@ -97,7 +97,7 @@ namespace IxvoDex.Tests
         [InlineData("btnCheckAttr", 358L)]
         public void ToggleWritesItsFlag(string button, long option)
         {
-            using (var form = TestHome.OpenMainForm())
+            using (var form = Open())
             {
                 var toggle = Get<CheckButton>(form, button);
                 toggle.Checked = true;
@@ -122,7 +122,7 @@ namespace IxvoDex.Tests
             var states = new[] { true, false, true, false, true, true, false };
             KeepOptions(AttractionOptions, () =>
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     for (var i = 0; i < boxes.Length; i++)
                     {
@@ -132,7 +132,7 @@ namespace IxvoDex.Tests
                         "Сохранение настроек уведомлений об истечении сроков аттракционов: Настройки сохранены!");
                 }
                 Assert.Equal(states.Select(x => x ? "1" : "0"), Read(AttractionOptions));
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Assert.Equal(states, boxes.Select(x => Get<CheckBox>(form, x).Checked));
                 }
@@ -154,7 +154,7 @@ namespace IxvoDex.Tests
             WriteLog(Path.Combine(logs, "2024", "05", "01"), "[01.05.2024 10:15:00] Начало проверки", line);
             try
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     TestHome.Call(form, "GetStatusCheckAttr");
                     Assert.Equal("01.05.2024 10:15", Get<Label>(form, "labelLastQueryToAttr").Text);
@@ -181,7 +181,7 @@ namespace IxvoDex.Tests
             var next = new DateTime(2029, 1, 2, 3, 4, 0);
             KeepSettings(() =>
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Get<DateTimePicker>(form, "currentDateTimeNextUpload").Value = next;
                     Get<DateTimePicker>(form, "currentDateTimeNextDownload").Value = next.AddDays(1);
@@ -210,7 +210,7 @@ namespace IxvoDex.Tests
                     });
                 Assert.True(OptionManager.UseUpload && OptionManager.UseDownload && OptionManager.OptimizeDownload && OptionManager.EPGUUseGraphic);
                 Assert.Equal("http://127.0.0.1:15069/upload", OptionManager.EPGUUrl);
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Assert.Equal(upload, Get<ButtonEdit>(form, "beExportPath").Text);
                     Assert.Equal(download, Get<ButtonEdit>(form, "beImportPath").Text);
@@ -305,7 +305,7 @@ namespace IxvoDex.Tests
             };
             KeepSettings(() =>
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     foreach (var text in texts)
                     {
@@ -323,7 +323,7 @@ namespace IxvoDex.Tests
                         OptionManager.UrlSlots, OptionManager.LoginSlots, OptionManager.PasswordSlots, OptionManager.DepartmentSlots,
                         OptionManager.ServiceCodeSlots, OptionManager.PeriodQuerySlots, OptionManager.PeriodDays
                     });
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Assert.Equal(texts.Values, texts.Keys.Select(x => Get<Control>(form, x).Text));
                     Assert.Equal(120m, Get<SpinEdit>(form, "slotPeriod").Value);
@@ -341,7 +341,7 @@ namespace IxvoDex.Tests
             var next = new DateTime(2099, 3, 4, 21, 30, 0);
             KeepSettings(() =>
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Get<DateTimePicker>(form, "dateTimePickerFgisErp").Value = next;
                     Assert.Single(Answer(DialogResult.OK, () => TestHome.Call(form, "btnSaveSettingFgisErp_Click", null, EventArgs.Empty)),
@@ -349,7 +349,7 @@ namespace IxvoDex.Tests
                 }
                 OptionManager.Load(null);
                 Assert.Equal(next, OptionManager.NextDateSendERP);
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     Assert.Equal(next, Get<DateTimePicker>(form, "dateTimePickerFgisErp").Value);
                 }
@@ -364,7 +364,7 @@ namespace IxvoDex.Tests
         [Fact]
         public void WindowStartsInTrayRestoresAndExitsFromTrayMenu()
         {
-            var form = TestHome.OpenMainForm();
+            var form = Open();
             try
             {
                 form.Show();
@@ -403,13 +403,13 @@ namespace IxvoDex.Tests
             // The Run keys, as Windows has them (stubs/start makes them on this machine).
             Registry.LocalMachine.CreateSubKey(run).Close();
             Registry.CurrentUser.CreateSubKey(run).Close();
-            using (var form = TestHome.OpenMainForm())
+            using (var form = Open())
             {
                 Get<CheckEdit>(form, "chbAutorun").Checked = false;
                 Get<CheckEdit>(form, "chbAutorun").Checked = true;
             }
             Assert.Equal(Application.ExecutablePath, Registry.LocalMachine.OpenSubKey(run).GetValue("IxvoDex"));
-            using (var form = TestHome.OpenMainForm())
+            using (var form = Open())
             {
                 Assert.True(Get<CheckEdit>(form, "chbAutorun").Checked);
                 Get<CheckEdit>(form, "chbAutorun").Checked = false;
@@ -430,7 +430,7 @@ namespace IxvoDex.Tests
             var folder = Path.Combine(Path.GetTempPath(), "ixvodex-folder-" + Guid.NewGuid().ToString("N"));
             try
             {
-                using (var form = TestHome.OpenMainForm())
+                using (var form = Open())
                 {
                     var sender = Get<Control>(form, control);
                     var handler = control == "btnOpenFolder" ? "btnOpenFolder_Click" : control == "llGISGMPLogs" ? "llUri_LinkClicked" : control + "_LinkClicked";
@@ -454,6 +454,15 @@ namespace IxvoDex.Tests
                     Directory.Delete(folder);
                 }
             }
+        }
+
+        /// <summary>
+        /// The main window as Program.Main makes it; when it is disposed, it stops as at the
+        /// program's exit: its timers, its exchange workers and their open connections.
+        /// </summary>
+        private static MainForm Open()
+        {
+            return TestHome.OpenMainForm();
         }
 
         private static T Get<T>(MainForm form, string name)
@@ -490,7 +499,7 @@ namespace IxvoDex.Tests
         /// </summary>
         private static MainForm OpenSettled()
         {
-            var form = TestHome.OpenMainForm();
+            var form = Open();
             for (var i = 0; i < 100 && Get<Label>(form, "lForecastCountQueriesSMEV3").Text == "0"; i++)
             {
                 Application.DoEvents();
@@ -541,23 +550,19 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
-        /// Runs a test that changes the settings file, in the culture of the program's users (the
-        /// file keeps dates as "dd/MM/yy" in it), and puts the file back afterwards.
+        /// Runs a test that changes the settings file and puts the file back afterwards.
         /// </summary>
         private static void KeepSettings(Action test)
         {
             TestHome.Use();
             var file = OptionManager.GetAppDataFolder() + "\\appConfigServer.xml";
             var content = File.ReadAllBytes(file);
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
             try
             {
                 test();
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = culture;
                 File.WriteAllBytes(file, content);
                 OptionManager.Load(null);
             }

@@ -66,13 +66,32 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
-        /// The main window as Program.Main makes it, with its handle created.
+        /// The main window as Program.Main makes it, with its handle created. Disposing it does
+        /// what closing the window and ending the process do: its FormClosed handler runs and the
+        /// three exchange loops stop and give back their connections.
         /// </summary>
         public static MainForm OpenMainForm()
         {
             Use();
             var form = new MainForm();
             var handle = form.Handle;
+            form.Disposed += (s, e) =>
+            {
+                Call(form, "MainForm_FormClosed", form, null);
+                foreach (var name in new[] { "_syncFileServerDownload", "_syncFileServerUpload", "_informationForSiteUpload" })
+                {
+                    object worker = null;
+                    for (var i = 0; i < 100 && (worker = Get<object>(form, name)) == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    if (worker != null)
+                    {
+                        worker.GetType().GetField("_totalstop").SetValue(worker, true);
+                        Get<System.Data.SqlClient.SqlConnection>(worker, "_connection").Close();
+                    }
+                }
+            };
             return form;
         }
 

@@ -15,22 +15,22 @@ namespace IS.GTNExpert.DAL.Common.SMEVServiceReference
 
         public SMEVServiceGISGMPInfo GetGisGmpInfo()
         {
-            return Channel.GetGisGmpInfo();
+            return Platform.DAL.Common.SMEVServiceReference.SMEVServiceClient.WithoutContext(() => Channel.GetGisGmpInfo());
         }
 
         public string RequestReplaceGISGMPCertificate(string thumbprint)
         {
-            return Channel.RequestReplaceGISGMPCertificate(thumbprint);
+            return Platform.DAL.Common.SMEVServiceReference.SMEVServiceClient.WithoutContext(() => Channel.RequestReplaceGISGMPCertificate(thumbprint));
         }
 
         public string SendSms(string phone, string text)
         {
-            return Channel.SendSms(phone, text);
+            return Platform.DAL.Common.SMEVServiceReference.SMEVServiceClient.WithoutContext(() => Channel.SendSms(phone, text));
         }
 
         public int SmsRequestStatus()
         {
-            return Channel.SmsRequestStatus();
+            return Platform.DAL.Common.SMEVServiceReference.SMEVServiceClient.WithoutContext(() => Channel.SmsRequestStatus());
         }
     }
 }

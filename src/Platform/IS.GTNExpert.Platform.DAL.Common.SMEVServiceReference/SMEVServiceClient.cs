@@ -1,4 +1,6 @@
+using System;
 using System.ServiceModel;
+using System.Threading;
 
 namespace IS.GTNExpert.Platform.DAL.Common.SMEVServiceReference
 {
@@ -11,12 +13,34 @@ namespace IS.GTNExpert.Platform.DAL.Common.SMEVServiceReference
 
         public SMEVServiceGISGMPInfo GetGisGmpInfo()
         {
-            return Channel.GetGisGmpInfo();
+            return WithoutContext(() => Channel.GetGisGmpInfo());
         }
 
         public void SetGisGmpInfo(SMEVServiceGISGMPInfo info)
         {
-            Channel.SetGisGmpInfo(info);
+            WithoutContext<object>(() =>
+            {
+                Channel.SetGisGmpInfo(info);
+                return null;
+            });
+        }
+
+        /// <summary>
+        /// Makes a call without the caller's synchronization context: Mono's HttpWebRequest goes on with
+        /// its work there, so a call from the window's thread, which waits for the reply, would wait forever.
+        /// </summary>
+        internal static T WithoutContext<T>(Func<T> call)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
