@@ -71,9 +71,7 @@ namespace Services
                         ssl.AuthenticateAsServer(_certificate, false, SslProtocols.Tls12, false);
                         stream = ssl;
                     }
-                    while (ServeRequest(stream))
-                    {
-                    }
+                    ServeRequest(stream);
                     stream.Dispose();
                 }
             }
@@ -84,14 +82,15 @@ namespace Services
         }
 
         /// <summary>
-        /// Reads one request and answers it; false when the client closed the connection or asked to.
+        /// Reads one request and answers it; the connection then closes, so that no client reuses one
+        /// that this server has timed out.
         /// </summary>
-        private bool ServeRequest(Stream stream)
+        private void ServeRequest(Stream stream)
         {
             var requestLine = ReadLine(stream);
             if (string.IsNullOrEmpty(requestLine))
             {
-                return false;
+                return;
             }
             var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (var line = ReadLine(stream); !string.IsNullOrEmpty(line); line = ReadLine(stream))
@@ -119,7 +118,6 @@ namespace Services
                 var response = Dispatch(body, out var status);
                 Answer(stream, status, status == 200 ? "OK" : "Internal Server Error", response, null);
             }
-            return !(headers.TryGetValue("Connection", out value) && value.Equals("close", StringComparison.OrdinalIgnoreCase));
         }
 
         private string Dispatch(string request, out int status)
@@ -147,7 +145,7 @@ namespace Services
         {
             var bytes = Encoding.UTF8.GetBytes(body);
             Write(stream, "HTTP/1.1 " + status + " " + reason + "\r\n" + extraHeaders +
-                "Content-Type: text/xml; charset=utf-8\r\nContent-Length: " + bytes.Length + "\r\n\r\n");
+                "Content-Type: text/xml; charset=utf-8\r\nConnection: close\r\nContent-Length: " + bytes.Length + "\r\n\r\n");
             stream.Write(bytes, 0, bytes.Length);
             stream.Flush();
         }
