@@ -578,7 +578,7 @@ namespace IxvoDex
                 {
                     // Any failure while reading or parsing the state row is reported as a missing
                     // database connection in the tab title.
-                    tabPage12.Text = "ЕПГУ (Отсутствует подключение к БД!)";
+                    tabPage13.Text = "ЕПГУ (Отсутствует подключение к БД!)";
                 }
                 cn.Close();
             }

@@ -226,7 +226,7 @@ namespace IxvoDex
                 }
                 catch (Exception)
                 {
-                    tabPage12.Text = "Проверка оплат на ЕПГУ (Отсутствует подключение к БД!)";
+                    tabPage15.Text = "Проверка оплат на ЕПГУ (Отсутствует подключение к БД!)";
                 }
                 connection.Close();
             }

@@ -63,7 +63,7 @@ namespace IxvoDex
                             labelSmev3EPGUCanceledStatements.Text = statistic.CanceledStatements.ToString();
                             labelSmev3EPGUErrors.Text = statistic.TotalErrorCount.ToString();
                             var status = statistic.State;
-                            labelPaymentLastDateService.Text = string.Format("{0:dd.MM.yyyy HH:mm}", statistic.LastDate);
+                            labelEpguSmev3LastDateService.Text = string.Format("{0:dd.MM.yyyy HH:mm}", statistic.LastDate);
                             // The error link is hidden on every refresh and shown again only while
                             // the state still reports an error.
                             linkLabelEpguSmev3.Visible = false;
@@ -390,7 +390,7 @@ namespace IxvoDex
                 }
                 catch (Exception ex)
                 {
-                    tabPageSendFns.Text = "Отправка сведений в ФНС СМЭВ 3 (Отсутствует подключение к БД!)";
+                    tabPageSendGasu.Text = "Передача показателей в ГАС Управление (Отсутствует подключение к БД!)";
                 }
                 sqlConnection.Close();
             }

@@ -34,8 +34,8 @@ namespace IxvoDex.Tests
             "<EPGUStatistics><State>Получено заявлений: 4</State><TotalCount>4</TotalCount><ProceduraOneEPGU>3</ProceduraOneEPGU></EPGUStatistics>",
             "StatisticEPGUStatement", "statusEPGU", "EPGUOneProcedura", "3")]
         [InlineData("J22", "btnEpguSmev3", "_autoSMEV3", "EpguSmev3", 5, 77,
-            "<SMEV3EPGUStatistics><State>Заявления приняты</State><CreatedStatements>5</CreatedStatements></SMEV3EPGUStatistics>",
-            "StatisticSmev3EPGU", "statusEpguSmev3", "labelSmev3EPGUCreatedStatements", "5")]
+            "<SMEV3EPGUStatistics><State>Заявления приняты</State>" + Date + "</SMEV3EPGUStatistics>",
+            "StatisticSmev3EPGU", "statusEpguSmev3", "labelEpguSmev3LastDateService", "06.05.2024 07:08")]
         [InlineData("J23", "btnSmev3Service", "_autoSMEV3Response", "192", 4, 77,
             "<SMEV3Statistica><State>Получен ответ</State><TotalCount>200</TotalCount><TotalErrorCount>3</TotalErrorCount></SMEV3Statistica>",
             "StatisticSmev3", "statusSMEV3", "labelPersentTotalSmev3", "98%")]
