@@ -31,6 +31,9 @@ namespace IxvoDex.Tests
             var home = Path.Combine(Path.GetTempPath(), "ixvodex-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+            // The program opens one window; the tests open many in one process, each with its own
+            // calls to the services, which would queue behind the two connections a host gets.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
             _done = true;
             WriteStandInSettings();
         }
