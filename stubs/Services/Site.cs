@@ -30,14 +30,18 @@ namespace Services
                 while (listener.IsListening)
                 {
                     var context = listener.GetContext();
-                    try
+                    // Each request on its own thread, so that a client that stalls holds up no other.
+                    ThreadPool.QueueUserWorkItem(_ =>
                     {
-                        Answer(context, folder);
-                    }
-                    catch (Exception ex)
-                    {
-                        Console.WriteLine("site: " + ex.Message);
-                    }
+                        try
+                        {
+                            Answer(context, folder);
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine("site: " + ex.Message);
+                        }
+                    });
                 }
             }) { IsBackground = true }.Start();
         }
