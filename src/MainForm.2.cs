@@ -133,6 +133,7 @@ namespace IxvoDex
                     // The region code comes from the inspectorate with code 0 and is cast to byte
                     // before it is widened to int.
                     region = (byte)(new InspectorateDAO(unitOfWork).GetByCode(0)).RegionCode; // Определяем: ИАЦ или ЦР
+                    Current.RegionCode = (byte)region;
 
                 }
             }
@@ -634,8 +635,8 @@ namespace IxvoDex
 
             try
             {
-                // This check uses Current.RegionCode, not the local region read above. Any
-                // exception in this block is ignored.
+                // Current.RegionCode is the region read above. Any exception in this block is
+                // ignored.
                 if (Current.RegionCode == 24) 
                 {
                     StartGisGmpChargeRPGU();

@@ -732,7 +732,7 @@ namespace IxvoDex
         /// </summary>
         protected void trayOpen_Click(object sender, System.EventArgs e)
         {
-
+            Tray_MouseClick(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
 

@@ -471,6 +471,8 @@ namespace IxvoDex
                 _informationForSiteUpload.minVersionAtraction = 0;
                 _informationForSiteUpload.minVersionCar = 0;
                 _informationForSiteUpload.minVersionCertificate = 0;
+                _informationForSiteUpload.minVersionExam = 0;
+                _informationForSiteUpload.minVersionRevision = 0;
             }
             else
             {

@@ -58,15 +58,6 @@ namespace IxvoDex
                 _connection = new SqlConnection(ConnectionConsts.ConnectionStringServer);
                 _connection.Open();
 
-                // This bound is read once, when the object is built, so each later export run
-                // reuses it unless a new instance is created.
-                var minActiveRowversion = (long)new SqlCommand("SELECT CAST(MIN_ACTIVE_ROWVERSION() AS bigint)", _connection).ExecuteScalar();
-                // MIN_ACTIVE_ROWVERSION returns the lowest rowversion that may still belong to an
-                // open transaction. Subtracting 1 sets an upper bound that every batch shares, so
-                // changes committed during the export are never half-included. For example, if it
-                // returns 5001, rows up to 5000 are exported.
-                maxVersion = minActiveRowversion - 1; //Начиная с 6.0: на единицу меньше чем минимальная (выбираем только завершённые транзакции)
-               
                 maxVersionForWorkplace = 0;
                 exportStream = new MemoryStream();
             }
@@ -132,6 +123,15 @@ namespace IxvoDex
                 regionCode = (Int32)(new SqlCommand(string.Format("Select RegionCode From dbo.dbVersionSet"), connection)).ExecuteScalar();
                 connection.Close();
             }
+
+            // The bound is read at the start of each export run, so each run takes the rows
+            // committed before it.
+            var minActiveRowversion = (long)new SqlCommand("SELECT CAST(MIN_ACTIVE_ROWVERSION() AS bigint)", _connection).ExecuteScalar();
+            // MIN_ACTIVE_ROWVERSION returns the lowest rowversion that may still belong to an
+            // open transaction. Subtracting 1 sets an upper bound that every batch shares, so
+            // changes committed during the export are never half-included. For example, if it
+            // returns 5001, rows up to 5000 are exported.
+            maxVersion = minActiveRowversion - 1; //Начиная с 6.0: на единицу меньше чем минимальная (выбираем только завершённые транзакции)
 
             List<String> tableList = new List<string>();
 
@@ -410,7 +410,7 @@ namespace IxvoDex
                 if (tableName != "[dbo].[RegionOptionSet]")
                 {
                     // Rows must be newer than the workplace version, no newer than the snapshot
-                    // taken in the constructor, and newer than the last batch. With a batch size
+                    // taken at the start of the run, and newer than the last batch. With a batch size
                     // of 1000, the first call uses @p4 = 0; the next call starts after the
                     // timestamp of row 1000.
                     command = new SqlCommand(String.Format("SELECT TOP {1} * FROM ({0}) t WHERE UpdateTimestamp > @p2 AND UpdateTimestamp <= @p3 AND UpdateTimestamp > @p4 ORDER BY UpdateTimestamp", commandText, Consts.TableCountRecords[tableName]), _connection);
@@ -420,7 +420,7 @@ namespace IxvoDex
                 else
                 {
                     // This table is not limited by the snapshot upper bound, so rows changed after
-                    // the constructor ran can also be exported.
+                    // the run started can also be exported.
                     command = new SqlCommand(String.Format("SELECT TOP {1} * FROM ({0}) t WHERE UpdateTimestamp > @p4 ORDER BY UpdateTimestamp", commandText, Consts.TableCountRecords[tableName]), _connection);
                 }
 

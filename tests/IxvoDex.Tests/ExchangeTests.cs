@@ -31,7 +31,7 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J8: "Формирование" writes a .srf file holding a block of every exchanged table with the
-        /// rows changed so far, and logs the export.
+        /// rows changed so far, those changed after the program started among them, and logs the export.
         /// </summary>
         [Fact]
         public void ExportWritesEveryTableAndLogsIt()
@@ -44,6 +44,7 @@ namespace IxvoDex.Tests
             {
                 WithForm(() => OptionManager.FolderUpload = folder, form =>
                 {
+                    Sql("INSERT INTO [dbo].[InspectorateSet] (Id, Code, Name) VALUES (9902, 902, @p0)", marker + "-после");
                     TestHome.Call(form, "btnExport_Click", null, EventArgs.Empty);
                     Wait(() => TestHome.Get<Control>(form, "btnExport").Enabled);
                 });
@@ -52,11 +53,13 @@ namespace IxvoDex.Tests
                 var blocks = ReadBlocks(file);
                 Assert.Equal(Consts.TablesToDownload, blocks.Select(x => x.SelectSingleNode("//DataTable").Attributes["TableName"].Value).Distinct());
                 Assert.Contains(blocks, x => x.InnerText.Contains(marker));
+                Assert.Contains(blocks, x => x.InnerText.Contains(marker + "-после"));
                 Assert.Equal(1, Sql("SELECT Count(*) FROM SynchronizationLogSet WHERE SynchronizationLogType_Id = 14 AND RecordDate >= @p0", start));
             }
             finally
             {
-                Sql("DELETE FROM [dbo].[RegionOptionSet] WHERE Id = 9901; DELETE FROM [dbo].[LogDeleteSet] WHERE RecordDeletedId = 9901");
+                Sql("DELETE FROM [dbo].[RegionOptionSet] WHERE Id = 9901; DELETE FROM [dbo].[InspectorateSet] WHERE Id = 9902");
+                Sql("DELETE FROM [dbo].[LogDeleteSet] WHERE RecordDeletedId IN (9901, 9902)");
                 Sql("DELETE FROM SynchronizationLogSet WHERE SynchronizationLogType_Id = 14 AND RecordDate >= @p0", start);
                 Directory.Delete(folder, true);
             }
@@ -162,7 +165,8 @@ namespace IxvoDex.Tests
         /// <summary>
         /// J11: "Передать" sends the rows changed since the versions kept in OptionSet to the site and
         /// keeps the version of the last row sent of each type, so the next run sends nothing of them
-        /// again; "Передать все" sends them again and keeps no version.
+        /// again; "Передать все" sends them all again and keeps no version. Each batch carries the
+        /// KCH-1 figures.
         /// </summary>
         [Fact]
         public void SiteUploadSendsChangedRowsAndKeepsTheirVersions()
@@ -172,7 +176,8 @@ namespace IxvoDex.Tests
             var saved = types.Select(Option).ToArray();
             var before = Convert.ToInt64(Sql("SELECT CAST(MIN_ACTIVE_ROWVERSION() AS bigint)")) - 1;
             Sql("UPDATE OptionSet SET ValueData = @p0 WHERE OptionType_Id IN (98, 141, 142, 156, 254, 255)", before.ToString());
-            Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, PersonAddress) VALUES (9941, @p0, N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1')", marker);
+            var tractors = Convert.ToInt32(Sql("SELECT TractorCount FROM [dbo].[ReportKCH1ViewExport]"));
+            Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, Kind, PersonAddress) VALUES (9941, @p0, N'Трактор', N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1')", marker);
             Sql("INSERT INTO [dbo].[ExamSet] (Id, InstitutionName) VALUES (9942, @p0)", marker);
             try
             {
@@ -181,6 +186,7 @@ namespace IxvoDex.Tests
                     var sent = Upload(form, "btnStartEPGU_Click", 1);
                     var car = sent.SelectMany(x => x["requestCar"]).Single(x => (string)x["Grz"] == marker);
                     Assert.Equal("Россия, 601000, обл.", (string)car["PersonAddress"]);
+                    Assert.All(sent, x => Assert.Equal(tractors + 1, (int)x["requestKCH1"]["TractorCount"]));
                     Assert.Contains(sent.SelectMany(x => x["requestExam"]), x => (string)x["InstitutionName"] == marker);
                     Assert.Equal(Sql("SELECT CAST(UpdateTimestamp AS nvarchar(20)) FROM [dbo].[CarSet] WHERE Id = 9941"), Option(141));
                     Assert.Equal(Sql("SELECT CAST(UpdateTimestamp AS nvarchar(20)) FROM [dbo].[ExamSet] WHERE Id = 9942"), Option(254));
@@ -188,7 +194,9 @@ namespace IxvoDex.Tests
 
                     Assert.DoesNotContain(marker, string.Concat(Upload(form, "btnStartEPGU_Click", 2).Select(x => x.ToString())));
                     var version = Option(141);
-                    Assert.Contains(marker, string.Concat(Upload(form, "btnStartEPGUFull_Click", 3).Select(x => x.ToString())));
+                    var full = Upload(form, "btnStartEPGUFull_Click", 3);
+                    Assert.Contains(full.SelectMany(x => x["requestCar"]), x => (string)x["Grz"] == marker);
+                    Assert.Contains(full.SelectMany(x => x["requestExam"]), x => (string)x["InstitutionName"] == marker);
                     Assert.Equal(version, Option(141));
                 });
             }

@@ -223,13 +223,18 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
-        /// J25: the auto-RPGU charges are counted, sent and not sent, for the week, three days and
-        /// today; charges not from RPGU and older ones are left out.
+        /// J25: in region 24 the tab shows and its monitor runs; the auto-RPGU charges are counted,
+        /// sent and not sent, for the week, three days and today; charges not from RPGU and older
+        /// ones are left out.
         /// </summary>
         [Fact]
         public void RpguChargesCountedForWeekThreeDaysAndToday()
         {
-            TestHome.Use();
+            Region(24, "0");
+            using (var db = TestHome.Db())
+            {
+                db.Database.ExecuteSqlCommand("DELETE FROM [dbo].[GISGMPChargeSet]");
+            }
             Charge(true, true, 0);
             Charge(true, true, -2);
             Charge(false, true, -5);
@@ -240,6 +245,8 @@ namespace IxvoDex.Tests
             {
                 using (var form = TestHome.OpenMainForm())
                 {
+                    Assert.NotNull(TestHome.Get<TabPage>(form, "tabPageChargeRPGU").Parent);
+                    Assert.True(Alive(form, "_autoGisGmpChargeRPGU"));
                     TestHome.Call(form, "StatisticGisGmpChargeRPGU");
                     var labels = new[] { "lSendWeek", "lSendThree", "lSendToday", "lNotSendWeek", "lNotSendThree", "lNotSendToday",
                         "lTotalAllWeek", "lTotalAllThree", "lTotalAllToday" };
@@ -248,6 +255,7 @@ namespace IxvoDex.Tests
             }
             finally
             {
+                Region(77, "0");
                 using (var db = TestHome.Db())
                 {
                     db.Database.ExecuteSqlCommand("DELETE FROM [dbo].[GISGMPChargeSet]");

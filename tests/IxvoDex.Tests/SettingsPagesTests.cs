@@ -358,8 +358,8 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J3: the window starts in the tray (out of the taskbar; minimising needs a window manager,
-        /// which Xvfb has not), a left click on the icon restores it (a right click is left to the
-        /// menu), and "Выход" in the tray menu closes it, taking the icon off, only when the user confirms.
+        /// which Xvfb has not), "Открыть" in the tray menu restores it as a left click on the icon does
+        /// (a right click is left to the menu), and "Выход" in the tray menu closes it, taking the icon off, only when the user confirms.
         /// </summary>
         [Fact]
         public void WindowStartsInTrayRestoresAndExitsFromTrayMenu()
@@ -376,7 +376,7 @@ namespace IxvoDex.Tests
                 Assert.Equal(new[] { "Открыть", "-", "Выход" }, tray.ContextMenu.MenuItems.Cast<MenuItem>().Select(x => x.Text));
                 TestHome.Call(form, "Tray_MouseClick", tray, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 Assert.False(form.ShowInTaskbar);
-                TestHome.Call(form, "Tray_MouseClick", tray, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                tray.ContextMenu.MenuItems[0].PerformClick();
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
                 Assert.True(form.ShowInTaskbar);
 

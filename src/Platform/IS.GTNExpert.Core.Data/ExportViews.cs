@@ -112,9 +112,12 @@ namespace IS.GTNExpert.Core.Data
     }
 
     /// <summary>
-    /// The KCH-1 report sent whole to the public site; the code reads none of its fields.
+    /// The KCH-1 report sent whole to the public site: machines on register by kind.
     /// </summary>
     public class ReportKCH1ViewExport
     {
+        public int TotalCount { get; set; }
+        public int TractorCount { get; set; }
+        public int TrailerCount { get; set; }
     }
 }
