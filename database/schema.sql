@@ -517,3 +517,28 @@ CREATE VIEW "APDriverView" AS
         'AIV' = ANY (d.k) AS "AIV", 'B' = ANY (d.k) AS "B", 'C' = ANY (d.k) AS "C", 'D' = ANY (d.k) AS "D",
         'E' = ANY (d.k) AS "E", 'F' = ANY (d.k) AS "F"
     FROM (SELECT *, string_to_array(upper(replace(coalesce("Categories", ''), ' ', '')), ',') AS k FROM "CertificateSet") d;
+
+-- SQL Server's datetime keeps the time of day in 1/300 s, which its clients read to the millisecond
+-- (.000, .003, .007): every timestamp column is held at that precision, whatever writes it, so that a
+-- date read back and sent again as a datetime parameter compares equal.
+CREATE FUNCTION "Datetime"(t timestamp) RETURNS timestamp IMMUTABLE LANGUAGE sql AS $$
+    SELECT date_trunc('second', t) + round(round(extract(microseconds FROM t) % 1000000 * 0.0003) / 0.3) * interval '1 millisecond'
+$$;
+CREATE FUNCTION "RoundDatetime"() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN jsonb_populate_record(NEW, (SELECT jsonb_object_agg(c, "Datetime"((to_jsonb(NEW) ->> c)::timestamp)) FROM unnest(TG_ARGV) c));
+END
+$$;
+DO $$
+DECLARE
+    t record;
+BEGIN
+    FOR t IN SELECT c.table_name, string_agg(quote_literal(c.column_name), ', ') AS columns
+             FROM information_schema.columns c JOIN information_schema.tables b USING (table_schema, table_name)
+             WHERE c.table_schema = 'public' AND b.table_type = 'BASE TABLE' AND c.data_type = 'timestamp without time zone'
+             GROUP BY c.table_name LOOP
+        EXECUTE format('CREATE TRIGGER "RoundDatetime" BEFORE INSERT OR UPDATE ON %I FOR EACH ROW EXECUTE FUNCTION "RoundDatetime"(%s)',
+            t.table_name, t.columns);
+    END LOOP;
+END
+$$;

@@ -50,6 +50,16 @@ namespace DevExpress.XtraGrid
                     e.Value = view.GetRowCellValue(e.RowIndex, shownColumns[e.ColumnIndex]);
                 }
             };
+            // The focused row is the bound list's current item (its CurrencyManager's position).
+            grid.CurrentCellChanged += (s, e) =>
+            {
+                var row = (mainView as ColumnView)?.GetRow(grid.CurrentCellAddress.Y);
+                var list = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
+                if (row != null && list != null && BindingContext != null)
+                {
+                    BindingContext[dataSource].Position = list.IndexOf(row);
+                }
+            };
             grid.CellFormatting += (s, e) =>
             {
                 var view = mainView as GridView;

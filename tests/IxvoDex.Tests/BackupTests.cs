@@ -23,12 +23,13 @@ namespace IxvoDex.Tests
     {
         /// <summary>
         /// J12: "Резервирование" writes Archive_db_date_... .bak into the chosen folder, shows its progress and
-        /// lists it; "Восстановление" of that copy brings back a row changed after it.
+        /// lists it; "Восстановление" of the copy focused in the list (its second row) brings back that copy's rows.
         /// </summary>
         [Fact]
         public void BackupThenRestoreFromTheTab()
         {
             var dir = UseFolder();
+            TestHome.SetOption(252, "0");
             try
             {
                 using (var form = TestHome.OpenMainForm())
@@ -42,11 +43,18 @@ namespace IxvoDex.Tests
                     Assert.Equal(100, TestHome.Get<ProgressBarControl>(form, "Progress").Position);
                     Assert.EndsWith(" успешно", TestHome.Get<Label>(form, "lblBackupStatusMessage").Text);
 
+                    // A second copy (its name a second later) holds option 252 = "1", the first "0".
+                    Thread.Sleep(1000);
                     TestHome.SetOption(252, "1");
+                    Run(() => TestHome.Call(form, "btnBackup_Click", null, EventArgs.Empty), t => list.Count == 2);
+                    TestHome.SetOption(252, "2");
+                    var grid = (DataGridView)TestHome.Get<Control>(form, "gcData").Controls[0];
+                    grid.CurrentCell = grid[0, 1];
+                    var expected = Path.GetFileName(((BackupItem)list[1]).Path) == file ? "0" : "1";
                     texts = Run(() => TestHome.Call(form, "btnRestore_Click", null, EventArgs.Empty), t => t.Count == 2);
 
                     Assert.Equal(new[] { "Вы уверены, что хотите восстановить базу данных?", "Востановление успешно выполнено." }, texts);
-                    Assert.Equal("0", Option(252));
+                    Assert.Equal(expected, Option(252));
                 }
             }
             finally

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
+using IS.GTNExpert.DAL.Common;
+using IS.GTNExpert.Platform.Core.Data;
 using Xunit;
 
 namespace IxvoDex.Tests
@@ -14,15 +16,29 @@ namespace IxvoDex.Tests
     {
         /// <summary>
         /// J7: a poll (Test, as the 10-second timer calls it) adds the rows written since the start,
-        /// once each, to the current-messages grid.
+        /// once each across polls, to the current-messages grid, a row that the program writes
+        /// (dated to the tick) among them.
         /// </summary>
         [Fact]
         public void PollShowsRowsNewerThanTheStart()
         {
             WithJournal(form =>
             {
+                using (var db = TestHome.Db())
+                {
+                    new SynchronizationLogDAO(db).Add(new SynchronizationLog
+                    {
+                        RecordDate = DateTime.Now.AddSeconds(2),
+                        RecordText = "Тест журнала программы",
+                        SynchronizationLogType = db.DbSet<SynchronizationLogType>().First(x => x.Id == 14),
+                        Inspectorate = db.DbSet<Inspectorate>().First(x => x.Code == 0)
+                    });
+                    db.SaveChanges();
+                }
+                TestHome.Call(form, "Test");
                 TestHome.Call(form, "Test");
                 var logs = TestHome.Get<BindingList<SynchronizationLogView>>(form, "Logs");
+                Assert.Single(logs, l => l.RecordText == "Тест журнала программы");
                 Assert.Equal(new long[] { 9901, 9902, 9903 }, logs.Where(l => l.Id >= 9901).Select(l => l.Id).ToArray());
                 Assert.Equal("Ошибка приложения", logs.First(l => l.Id == 9901).SynchronizationLogType);
                 Assert.Equal(logs.Count, TestHome.Get<GridView>(form, "gridView1").RowCount);
@@ -141,7 +157,7 @@ namespace IxvoDex.Tests
             {
                 using (var db = TestHome.Db())
                 {
-                    db.Database.ExecuteSqlCommand("DELETE FROM [dbo].[SynchronizationLogSet] WHERE [Id] >= {0}", 9901L);
+                    db.Database.ExecuteSqlCommand("DELETE FROM [dbo].[SynchronizationLogSet] WHERE [Id] >= {0} OR [RecordText] = {1}", 9901L, "Тест журнала программы");
                 }
             }
         }
