@@ -223,12 +223,24 @@ namespace IxvoDex.Tests
         /// <summary>Presses the button on the portal tab and returns the batches the site took during the run.</summary>
         private static JObject[] Upload(MainForm form, string button, int run)
         {
-            var held = JArray.Parse(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(SiteUrl)).Count;
+            var held = SiteBatches().Count;
             var log = "";
             TestHome.Call(form, button, null, EventArgs.Empty);
             Wait(() => Regex.Matches(log = TestHome.Get<Control>(form, "logEPGUExport").Text, "Данные отправлены|Произошли ошибки").Count == run);
             Assert.DoesNotContain("Произошли ошибки", log);
-            return JArray.Parse(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(SiteUrl)).Skip(held).Cast<JObject>().ToArray();
+            return SiteBatches().Skip(held).Cast<JObject>().ToArray();
+        }
+
+        /// <summary>
+        /// The batches the site holds. This thread pumps its windows' messages meanwhile: Mono's web
+        /// requests go on through the synchronization context they were started on, which here is the
+        /// windows', so a thread that only waited would hold up the answer until the request timed out.
+        /// </summary>
+        private static JArray SiteBatches()
+        {
+            var read = System.Threading.Tasks.Task.Run(() => new WebClient { Encoding = Encoding.UTF8 }.DownloadString(SiteUrl));
+            Wait(() => read.IsCompleted);
+            return JArray.Parse(read.Result);
         }
 
         /// <summary>Runs "Приём файлов" on the folder and returns the import log once it shows the text.</summary>

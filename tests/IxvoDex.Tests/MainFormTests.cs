@@ -57,6 +57,7 @@ namespace IxvoDex.Tests
             try
             {
                 form = Wait(() => Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => !before.Contains(f) && f.IsHandleCreated));
+                TestHome.EndWithTheWindow(form);
                 form.BeginInvoke((Action)(() =>
                 {
                     // The window's message loop hands a handler's exception on as this does.

@@ -69,15 +69,23 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
-        /// The main window as Program.Main makes it, with its handle created. Disposing it does
-        /// what closing the window and ending the process do: its FormClosed handler runs and the
-        /// three exchange loops stop and give back their connections.
+        /// The main window as Program.Main makes it, with its handle created.
         /// </summary>
         public static MainForm OpenMainForm()
         {
             Use();
             var form = new MainForm();
             var handle = form.Handle;
+            EndWithTheWindow(form);
+            return form;
+        }
+
+        /// <summary>
+        /// Disposing the window then does what closing it and ending the process do: its FormClosed
+        /// handler runs and the three exchange loops stop and give back their connections.
+        /// </summary>
+        public static void EndWithTheWindow(MainForm form)
+        {
             form.Disposed += (s, e) =>
             {
                 Call(form, "MainForm_FormClosed", form, null);
@@ -95,7 +103,6 @@ namespace IxvoDex.Tests
                     }
                 }
             };
-            return form;
         }
 
         public static T Get<T>(object target, string name)
