@@ -176,6 +176,8 @@ namespace IxvoDex.Tests
             var saved = types.Select(Option).ToArray();
             var before = Convert.ToInt64(Sql("SELECT CAST(MIN_ACTIVE_ROWVERSION() AS bigint)")) - 1;
             Sql("UPDATE OptionSet SET ValueData = @p0 WHERE OptionType_Id IN (98, 141, 142, 156, 254, 255)", before.ToString());
+            // The rows of a run that was cut short go first.
+            Sql("DELETE FROM [dbo].[CarSet] WHERE Id = 9941; DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
             var tractors = Convert.ToInt32(Sql("SELECT TractorCount FROM [dbo].[ReportKCH1ViewExport]"));
             Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, Kind, PersonAddress) VALUES (9941, @p0, N'Трактор', N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1')", marker);
             Sql("INSERT INTO [dbo].[ExamSet] (Id, InstitutionName) VALUES (9942, @p0)", marker);

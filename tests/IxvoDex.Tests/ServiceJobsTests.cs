@@ -316,6 +316,8 @@ namespace IxvoDex.Tests
             using (var db = TestHome.Db())
             {
                 db.Database.ExecuteSqlCommand("UPDATE [dbo].[InspectorateSet] SET [RegionCode] = {0} WHERE [Code] = 0", region);
+                // The program's other places (the USMT switch, the exchange runs) read the region from here.
+                db.Database.ExecuteSqlCommand("UPDATE [dbo].[DbVersionSet] SET [RegionCode] = {0}", region);
             }
             TestHome.SetOption(49, option49);
         }

@@ -142,11 +142,13 @@ namespace IxvoDex.Tests
                 {
                     using (var db = TestHome.Db())
                     {
+                        // Apart by more than a datetime's 1/300 s, so that their order by date is theirs.
+                        var start = DateTime.Now.AddSeconds(1);
                         foreach (var row in new[] { new object[] { 9901L, 117L, 1 }, new object[] { 9902L, 10L, 0 }, new object[] { 9903L, 1L, 1 } })
                         {
                             db.Database.ExecuteSqlCommand("INSERT INTO [dbo].[SynchronizationLogSet] ([Id], [RecordText], [RecordDate], [SynchronizationLogType_Id], [Inspectorate_Id])"
                                 + " SELECT {0}, {1}, {2}, {3}, [Id] FROM [dbo].[InspectorateSet] WHERE [Code] = {4}",
-                                row[0], "Тест журнала " + row[0], DateTime.Now.AddSeconds(1), row[1], row[2]);
+                                row[0], "Тест журнала " + row[0], start.AddMilliseconds(10 * ((long)row[0] - 9900)), row[1], row[2]);
                         }
                     }
                     TestHome.Call(form, "Test");
