@@ -36,9 +36,16 @@ namespace IxvoDex
             return WithoutContext(() => Channel.GetServiceFolder());
         }
 
+        private static readonly object FirstCalls = new object();
+
+        private static volatile bool _answered;
+
         /// <summary>
         /// Makes a call without the caller's synchronization context: Mono's HttpWebRequest goes on with
         /// its work there, so a call from the window's thread, which waits for the reply, would wait forever.
+        /// Until a call has been answered, calls go one at a time: Mono makes the paths of its trusted
+        /// certificates on the process's first certificate check, and a check on another thread at that
+        /// moment can keep a half-made path, after which no certificate is trusted (TrustFailure).
         /// </summary>
         private static T WithoutContext<T>(Func<T> call)
         {
@@ -46,7 +53,16 @@ namespace IxvoDex
             SynchronizationContext.SetSynchronizationContext(null);
             try
             {
-                return call();
+                if (_answered)
+                {
+                    return call();
+                }
+                lock (FirstCalls)
+                {
+                    var result = call();
+                    _answered = true;
+                    return result;
+                }
             }
             finally
             {

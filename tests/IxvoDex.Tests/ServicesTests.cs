@@ -31,15 +31,20 @@ namespace IxvoDex.Tests
             var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(system, ConfigurationManager.OpenExeConfiguration(typeof(MainForm).Assembly.Location));
-            // Mono's WCF looks for an endpoint's contract among the types of the loaded assemblies; the first
-            // look fails on one of the test host's own assemblies, later ones pass: one client is made first.
-            try
+            // Mono's WCF looks for an endpoint's contract among the types of the loaded assemblies, and
+            // clients made at once on several threads race there until one look has passed; the first look
+            // fails on one of the test host's own assemblies: clients are made here until one is made.
+            for (var tries = 0; tries < 3; tries++)
             {
-                Activator.CreateInstance(typeof(MainForm).Assembly.GetType("IxvoDex.GTNExpertSyncServiceClient"),
-                    "WSHttpBinding_IGTNExpertSyncService", "https://127.0.0.1/");
-            }
-            catch (TargetInvocationException)
-            {
+                try
+                {
+                    Activator.CreateInstance(typeof(MainForm).Assembly.GetType("IxvoDex.GTNExpertSyncServiceClient"),
+                        "WSHttpBinding_IGTNExpertSyncService", "https://127.0.0.1/");
+                    break;
+                }
+                catch (TargetInvocationException)
+                {
+                }
             }
         }
 
