@@ -2,6 +2,7 @@
 // members IxvoDex uses.
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -26,26 +27,46 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// The box is a window made on the caller's thread, and WinForms gives that thread a
+    /// synchronization context with it. The thread's own context is put back when the box closes:
+    /// on a pool thread (a handler's delegate started with BeginInvoke) Mono would keep the box's
+    /// context after the work, and Mono's web requests then post their continuations to it, where
+    /// nothing runs them, so that a service call made later waits for its timeout.
+    /// </summary>
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(text);
+            return KeepContext(() => MessageBox.Show(text));
         }
 
         public static DialogResult Show(string text, string caption)
         {
-            return MessageBox.Show(text, caption);
+            return KeepContext(() => MessageBox.Show(text, caption));
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(text, caption, buttons);
+            return KeepContext(() => MessageBox.Show(text, caption, buttons));
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, icon);
+            return KeepContext(() => MessageBox.Show(text, caption, buttons, icon));
+        }
+
+        private static DialogResult KeepContext(Func<DialogResult> show)
+        {
+            var context = SynchronizationContext.Current;
+            try
+            {
+                return show();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 
