@@ -733,6 +733,8 @@ namespace IxvoDex
                     throw new Exception("Произошла ошибка при передаче данных КЧ-1");
                 }
 
+                isFirst = false;
+
                 _worker.ReportProgress(0, new InformationForSiteUploadState { percentToolbar = Convert.ToInt32((counter * 100) / allCounter) });
 
 

@@ -165,8 +165,9 @@ namespace IxvoDex.Tests
         /// <summary>
         /// J11: "Передать" sends the rows changed since the versions kept in OptionSet to the site and
         /// keeps the version of the last row sent of each type, so the next run sends nothing of them
-        /// again; "Передать все" sends them all again and keeps no version. Each batch carries the
-        /// KCH-1 figures.
+        /// again; "Передать все" sends them all again and keeps no version. The run's first batch
+        /// carries the KCH-1 figures and says it is the first package; the plan batch after it,
+        /// with the car's plan row, does not.
         /// </summary>
         [Fact]
         public void SiteUploadSendsChangedRowsAndKeepsTheirVersions()
@@ -179,7 +180,7 @@ namespace IxvoDex.Tests
             // The rows of a run that was cut short go first.
             Sql("DELETE FROM [dbo].[CarSet] WHERE Id = 9941; DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
             var tractors = Convert.ToInt32(Sql("SELECT TractorCount FROM [dbo].[ReportKCH1ViewExport]"));
-            Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, Kind, PersonAddress) VALUES (9941, @p0, N'Трактор', N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1')", marker);
+            Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, Kind, PersonAddress, Inspectorate_Id, NextCheckupDate) VALUES (9941, @p0, N'Трактор', N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1', (SELECT Id FROM [dbo].[InspectorateSet] WHERE Code = 1), @p1)", marker, DateTime.Today.AddDays(30));
             Sql("INSERT INTO [dbo].[ExamSet] (Id, InstitutionName) VALUES (9942, @p0)", marker);
             try
             {
@@ -188,7 +189,8 @@ namespace IxvoDex.Tests
                     var sent = Upload(form, "btnStartEPGU_Click", 1);
                     var car = sent.SelectMany(x => x["requestCar"]).Single(x => (string)x["Grz"] == marker);
                     Assert.Equal("Россия, 601000, обл.", (string)car["PersonAddress"]);
-                    Assert.All(sent, x => Assert.Equal(tractors + 1, (int)x["requestKCH1"]["TractorCount"]));
+                    Assert.Equal(tractors + 1, (int)sent[0]["requestKCH1"]["TractorCount"]);
+                    Assert.Equal(new[] { "True", "False" }, sent.Select(x => (string)x["IsFirstPackage"]));
                     Assert.Contains(sent.SelectMany(x => x["requestExam"]), x => (string)x["InstitutionName"] == marker);
                     Assert.Equal(Sql("SELECT CAST(UpdateTimestamp AS nvarchar(20)) FROM [dbo].[CarSet] WHERE Id = 9941"), Option(141));
                     Assert.Equal(Sql("SELECT CAST(UpdateTimestamp AS nvarchar(20)) FROM [dbo].[ExamSet] WHERE Id = 9942"), Option(254));
