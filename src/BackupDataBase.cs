@@ -198,11 +198,12 @@ namespace IxvoDex
                 sqlServer.KillAllProcesses(databaseName);
                 bakFilePath = sqlServer.BackupDirectory + bakFilePath;
 
-                // An existing file with the same name in the backup directory is used as is, not
-                // overwritten.
-                if (!File.Exists(bakFilePath))
+                // An existing file with the same name in the backup directory is overwritten,
+                // unless it is the chosen file itself.
+                bool sameFile = string.Equals(Path.GetFullPath(destinationPath), Path.GetFullPath(bakFilePath), StringComparison.OrdinalIgnoreCase);
+                if (!sameFile)
                 {
-                    File.Copy(destinationPath, bakFilePath);
+                    File.Copy(destinationPath, bakFilePath, true);
                 }
                 Restore restore = new Restore
                 {
@@ -212,13 +213,16 @@ namespace IxvoDex
 
                 BackupDeviceItem deviceItem = new BackupDeviceItem(bakFilePath, DeviceType.File);
                 restore.Devices.Add(deviceItem);
-                restore.ReplaceDatabase = false;
+                restore.ReplaceDatabase = true;
                 restore.PercentCompleteNotification = 10;
                 restore.PercentComplete += new PercentCompleteEventHandler(setProgress);
                 restore.SqlRestore(sqlServer);
 
-                // Deletes the server-side copy even when it was not copied here.
-                File.Delete(bakFilePath);
+                // Deletes the server-side copy only when it was copied here.
+                if (!sameFile)
+                {
+                    File.Delete(bakFilePath);
+                }
             }
             catch (Exception e)
             {
