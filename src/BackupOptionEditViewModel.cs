@@ -407,7 +407,7 @@ namespace IxvoDex
         /// </summary>
         private void Backup()
         {
-            if (!isBegunOtherThread)
+            if (TryBeginOtherThread())
             {
                 OptionManager.Load();
                 if (string.IsNullOrEmpty(Path))
@@ -418,6 +418,7 @@ namespace IxvoDex
                     OptionManager.Save();
                     _setStatus();
                     BackupInButton = false;
+                    isBegunOtherThread = false;
                     return;
                 }
 
@@ -512,7 +513,16 @@ namespace IxvoDex
 
             foreach (FileInfo file in query)
             {
-                File.Delete(file.FullName);
+                try
+                {
+                    File.Delete(file.FullName);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
 
 
@@ -577,6 +587,21 @@ namespace IxvoDex
 
         private bool isBegunOtherThread = false;
 
+        private readonly object _threadLock = new object();
+
+        private bool TryBeginOtherThread()
+        {
+            lock (_threadLock)
+            {
+                if (isBegunOtherThread)
+                {
+                    return false;
+                }
+                isBegunOtherThread = true;
+                return true;
+            }
+        }
+
         private void Restore()
         {
             
@@ -584,7 +609,7 @@ namespace IxvoDex
             // nothing is selected, not when busy.
             if (BackupList.CurrentItem != null && !isBegunOtherThread)
             {
-                if (XtraMessageBox.Show("Вы уверены, что хотите восстановить базу данных?", "Внимание!", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK)
+                if (XtraMessageBox.Show("Вы уверены, что хотите восстановить базу данных?", "Внимание!", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK && TryBeginOtherThread())
                 {
                     isBegunOtherThread = true;
                     string errors = "";
