@@ -895,6 +895,7 @@ namespace IxvoDex
 
                 printError("Произошла ошибка при передаче данных");
 
+                return hasErrors;
             }
 
             //Сохранение последней версии
@@ -1217,14 +1218,14 @@ namespace IxvoDex
                 EnginePowerLS = view.EnginePowerLS;
                 EnginePowerKW = view.EnginePowerKW;
                 RegistrationDate = view.RegistrationDate;
-                // Each pass cuts off the text from the last comma onward, so the final four
-                // comma-separated parts of the owner's address are dropped before sending.
+                // Each pass cuts off the text from the last comma onward, if there is one, so up to
+                // the final four comma-separated parts of the owner's address are dropped before sending.
                 // Example: "a, b, c, d, e, f" becomes "a, b". This also changes the source view
                 // object.
-                view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
 
                 PersonAddress = view.PersonAddress;
                 IsArchive = view.IsArchive;
