@@ -277,13 +277,14 @@ namespace IxvoDex
                             }
                             catch (Exception ex)
                             {
-                                issetvalueepgu = true;
+                                issetvalueepgu = false;
                                 // The button already shows the started state, so a failed start
-                                // has to roll it back. The flag is set to true first, which means
-                                // the Checked change made by ChangeButtonState goes through the
-                                // handler again and runs the stop branch.
+                                // has to roll it back. The flag is held false until the rollback
+                                // is done, so the Checked change made by ChangeButtonState does
+                                // not go through the handler again.
                                 this.ChangeButtonState(this.btnEPGUService, false);
                                 this.SetControlEnabledState(this.btnEPGUService, true);
+                                issetvalueepgu = true;
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Ошибка запуска автозапросов СМЭВ 3! " + ex.GetFullMessage(), "Запуск автозапросов СМЭВ 3", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         };
@@ -320,12 +321,13 @@ namespace IxvoDex
                             }
                             catch (Exception ex)
                             {
-                                issetvalueepgu = true;
+                                issetvalueepgu = false;
                                 // A failed stop puts the button back to the started state. Because
-                                // issetvalueepgu is already true again, the Checked change
-                                // re-enters the handler and runs the start branch.
+                                // issetvalueepgu is held false until then, the Checked change
+                                // does not re-enter the handler.
                                 this.ChangeButtonState(this.btnEPGUService, true);
                                 this.SetControlEnabledState(this.btnEPGUService, true);
+                                issetvalueepgu = true;
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Ошибка остановки автозапросов ЕПГУ! " + ex.GetFullMessage(), "Остановка автозапросов ЕПГУ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         };
