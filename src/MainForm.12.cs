@@ -102,9 +102,18 @@ namespace IxvoDex
                                             CheckComputerName(sqlConnection, dr);
 
                                             gtnService.Start();
-                                            // WaitForStatus has no timeout here, so this worker
-                                            // thread blocks until the service reports Running.
-                                            gtnService.WaitForStatus(ServiceControllerStatus.Running);
+                                            // This worker thread polls until the service reports
+                                            // Running or falls back to Stopped.
+                                            gtnService.Refresh();
+                                            while (gtnService.Status != ServiceControllerStatus.Running && gtnService.Status != ServiceControllerStatus.Stopped)
+                                            {
+                                                Thread.Sleep(250);
+                                                gtnService.Refresh();
+                                            }
+                                            if (gtnService.Status != ServiceControllerStatus.Running)
+                                            {
+                                                throw new InvalidOperationException("Служба не запущена");
+                                            }
 
                                             SetLabelText(labelService, "Служба запущена");
 
@@ -370,9 +379,9 @@ namespace IxvoDex
                     // Only the exact value "1" counts as enabled. A missing option counts as
                     // disabled.
                     IsStartEPGU = RegOpt != null && RegOpt.ValueData.Equals("1");
-                    btnEPGUService.Checked = IsStartEPGU;
+                    SetButtonCheckedState(btnEPGUService, IsStartEPGU);
 
-                    gbEPGUMO.ForeColor = (IsStartEPGU) ? Color.Green : Color.Red;
+                    SetControlForeColor(gbEPGUMO, (IsStartEPGU) ? Color.Green : Color.Red);
                 }
             }
             catch (Exception exception)
@@ -497,8 +506,8 @@ namespace IxvoDex
                             else
                             {
                                 labelPersentTotalGEPS.Text =
-                                    (gepsStatictic.TotalErrorCount/
-                                     (gepsStatictic.TotalCount == 0 ? 1 : gepsStatictic.TotalCount)*100
+                                    ((gepsStatictic.TotalCount - gepsStatictic.TotalErrorCount) * 100 /
+                                     (gepsStatictic.TotalCount == 0 ? 1 : gepsStatictic.TotalCount)
                                      ).ToString() + "%";
                             }
 
