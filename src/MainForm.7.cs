@@ -99,20 +99,32 @@ namespace IxvoDex
           OptionManager.Load(null);
 
           bool regionStarted;
-          using (var unit = new UnitOfWork(false))
+          try
           {
-            // The region database must have been prepared first; any SyncDBStatus value other than
-            // "1" blocks the start and turns the switch back off.
-            if (new RegionOptionDAO(unit).Get((long)RegionOptionType.SyncDBStatus).ValueData != "1")
+            using (var unit = new UnitOfWork(false))
             {
-              XtraMessageBox.Show(
-                  "Перед запуском транзакционного режима необходимо провести подготовку.",
-                  "Внимание!",
-                  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-              SetButtonCheckedState(btnUSMT, false);
-              isUsmtValueSet = true;
-              return;
+              // The region database must have been prepared first; any SyncDBStatus value other than
+              // "1" blocks the start and turns the switch back off.
+              if (new RegionOptionDAO(unit).Get((long)RegionOptionType.SyncDBStatus).ValueData != "1")
+              {
+                XtraMessageBox.Show(
+                    "Перед запуском транзакционного режима необходимо провести подготовку.",
+                    "Внимание!",
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                SetButtonCheckedState(btnUSMT, false);
+                isUsmtValueSet = true;
+                return;
+              }
             }
+          }
+          catch (Exception ex)
+          {
+            XtraMessageBox.Show("Ошибка при запуске ФГИС УСМТ. Попробуйте еще раз." + Environment.NewLine + ExceptionHelper.GetFullMessage(ex),
+                "Внимание!",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            SetButtonCheckedState(btnUSMT, false);
+            isUsmtValueSet = true;
+            return;
           }
 
           // Current is filled before any UnitOfWork that needs the region database is opened later
@@ -253,30 +265,41 @@ namespace IxvoDex
               {
                 connectionflag = false;
 
-                // This writes logTB from the background thread, outside the Invoke used by the
-                // other log helpers.
-                logTB.Text += (string.IsNullOrEmpty(logTB.Text) ? string.Empty : "\r\n") + "Не удалось подключиться к базе данных. " +
-                    ExceptionHelper.GetFullMessage(ex);
-                logTB.SelectionStart = logTB.Text.Length;
-                logTB.ScrollToCaret();
-                logTB.Refresh();
+                // The log text box is updated on the UI thread through Invoke, like the other log
+                // helpers.
+                this.Invoke(new Action(() =>
+                {
+                  logTB.Text += (string.IsNullOrEmpty(logTB.Text) ? string.Empty : "\r\n") + "Не удалось подключиться к базе данных. " +
+                      ExceptionHelper.GetFullMessage(ex);
+                  logTB.SelectionStart = logTB.Text.Length;
+                  logTB.ScrollToCaret();
+                  logTB.Refresh();
+                }));
               }
             }
 
             if (connectionflag)
-              using (var unit = new UnitOfWork(false))
+              try
               {
-                OptionManager.Load(null);
+                using (var unit = new UnitOfWork(false))
+                {
+                  OptionManager.Load(null);
 
-                // установить запуск УСМТ во флаг останов региона
-                var ro = new RegionOptionDAO(unit);
-                var opt = ro.Get((long)RegionOptionType.USMTStopFlag);
-                opt.ValueData = "0";
-                // сохранить изменения
-                unit.SaveChangesWithoutCheck();
+                  // установить запуск УСМТ во флаг останов региона
+                  var ro = new RegionOptionDAO(unit);
+                  var opt = ro.Get((long)RegionOptionType.USMTStopFlag);
+                  opt.ValueData = "0";
+                  // сохранить изменения
+                  unit.SaveChangesWithoutCheck();
 
-                OptionManager.UsmtExchangeStarted = false;
-                OptionManager.Save();
+                  OptionManager.UsmtExchangeStarted = false;
+                  OptionManager.Save();
+                }
+              }
+              catch (Exception ex)
+              {
+                XtraMessageBox.Show("Не удалось проставить признак остановки обмена ФГИС УСМТ." + Environment.NewLine +
+                    ExceptionHelper.GetFullMessage(ex), "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
               }
           }
 
