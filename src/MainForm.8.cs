@@ -354,34 +354,37 @@ namespace IxvoDex
                 // Save the "1" before touching any files, so the value is already stored while the
                 // download runs.
                 _unitOfWork.SaveChangesWithoutCheck();
-                if (System.IO.Directory.Exists(beImportPath.Text))
+                this.Invoke(new Action(() =>
                 {
-                    // Only top-level *.cld files are taken. The "Archive" test runs on the full
-                    // path, so a folder whose path contains that word yields no files.
-                    string[] files = System.IO.Directory.GetFiles(beImportPath.Text, "*.cld", System.IO.SearchOption.TopDirectoryOnly).Where(x => !x.Contains("Archive")).ToArray();
-                    if (files.Count() > 0)
+                    if (System.IO.Directory.Exists(beImportPath.Text))
                     {
-                        Array.Sort(files);
-                        // Starting the loader means setting these two fields. The folder comes
-                        // from OptionManager.FolderDownload, not from the text box checked above.
-                        _syncFileServerDownload.oneLoad = true;
-                        _syncFileServerDownload.filePath = OptionManager.FolderDownload;
+                        // Only top-level *.cld files are taken. The "Archive" test runs on the full
+                        // path, so a folder whose path contains that word yields no files.
+                        string[] files = System.IO.Directory.GetFiles(beImportPath.Text, "*.cld", System.IO.SearchOption.TopDirectoryOnly).Where(x => !x.Contains("Archive")).ToArray();
+                        if (files.Count() > 0)
+                        {
+                            Array.Sort(files);
+                            // Starting the loader means setting these two fields. The folder comes
+                            // from OptionManager.FolderDownload, not from the text box checked above.
+                            _syncFileServerDownload.oneLoad = true;
+                            _syncFileServerDownload.filePath = OptionManager.FolderDownload;
+                        }
+                        else
+                        {
+                            logImport.Text = (string.IsNullOrEmpty(logImport.Text) ? string.Empty : logImport.Text + "\r\n") + "В указанной папке нет файлов для загрузки";
+                            logImport.SelectionStart = logImport.Text.Length;
+                            logImport.ScrollToCaret();
+                            logImport.Refresh();
+                        }
                     }
                     else
                     {
-                        logImport.Text = (string.IsNullOrEmpty(logImport.Text) ? string.Empty : logImport.Text + "\r\n") + "В указанной папке нет файлов для загрузки";
+                        logImport.Text = (string.IsNullOrEmpty(logImport.Text) ? string.Empty : logImport.Text + "\r\n") + "Выбранный путь не существует.";
                         logImport.SelectionStart = logImport.Text.Length;
                         logImport.ScrollToCaret();
                         logImport.Refresh();
                     }
-                }
-                else
-                {
-                    logImport.Text = (string.IsNullOrEmpty(logImport.Text) ? string.Empty : logImport.Text + "\r\n") + "Выбранный путь не существует.";
-                    logImport.SelectionStart = logImport.Text.Length;
-                    logImport.ScrollToCaret();
-                    logImport.Refresh();
-                }
+                }));
             }
             catch (Exception ex)
             {
@@ -771,10 +774,13 @@ namespace IxvoDex
                     try
                     {
                         connection.Open();
-                        // This label is set from the worker thread, unlike the failure path, which
-                        // goes through SetLabelText.
-                        labelBaseStatus.Text = "Доступна";
-                        labelBaseStatus.ForeColor = Color.Green;
+                        // This label is set through Invoke, while the failure path goes through
+                        // SetLabelText.
+                        this.Invoke(new Action(() =>
+                        {
+                            labelBaseStatus.Text = "Доступна";
+                            labelBaseStatus.ForeColor = Color.Green;
+                        }));
                         DataTable tableInfo = new DataTable();
                         using (System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader())
                         {
@@ -812,13 +818,13 @@ namespace IxvoDex
                         // MoveFirst at the end.
                         this.SetLabelText(this.labelBaseStatus, "Недоступна");
                         SetControlEnabledState(this.button5, true);
-                        labelBaseStatus.ForeColor = Color.Red;
+                        this.Invoke(new Action(() => labelBaseStatus.ForeColor = Color.Red));
                         return;
                     }
                 }
                 // Re-enable the button only after the connection has been disposed.
                 SetControlEnabledState(this.button5, true);
-                this.gridView2.MoveFirst();
+                this.Invoke(new Action(() => this.gridView2.MoveFirst()));
             });
             add.BeginInvoke(null, null);
 
