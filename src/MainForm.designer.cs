@@ -283,7 +283,14 @@ namespace IxvoDex
                 new Thread(() =>
                 {
                     Thread.Sleep(10000);
-                    Invoke(new Action(GetStatusCheckAttr));
+                    try
+                    {
+                        Invoke(new Action(GetStatusCheckAttr));
+                    }
+                    catch (Exception ex)
+                    {
+                        SaveMessage(ex.GetFullMessage(), "GetStatusCheckAttr", Path.Combine(IS.GTNExpert.Platform.DAL.Common.AdministrationDAO.GetAppDataFolder(), "logCheckAttr"));
+                    }
                 }).Start();
 
                 _autoCheckStatusAttr = MyTimer(86400, () =>
