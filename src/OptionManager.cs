@@ -670,41 +670,41 @@ namespace IxvoDex
                                             <BackupMessage>{1}</BackupMessage>
                                      	    <BackupDate>{2}</BackupDate>
                                         </BackupResult>", BackupResult.BackupSuccess,
-                                           BackupResult.BackupMessage,
+                                           System.Security.SecurityElement.Escape(BackupResult.BackupMessage),
                                            BackupResult.BackupDate.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", BackupResult.BackupDate) : "");
 
             // The whole file is built as lines and kept in the static field, so BackUpConfig can
             // write the identical content to the backup path. Values are inserted with
-            // String.Format exactly as they are, with no XML escaping.
+            // String.Format, and text values are XML-escaped first.
             lines = new[]
                         {
                             "<?xml version=\"1.0\" encoding=\"utf-8\" ?>",
                             "<configuration>",
                             "<appSettings>",
                             String.Format(@"<{0}>{1}</{0}>",_backupResults, backupresults),
-                            String.Format(@"<{0}>{1}</{0}>",_serverNameKey, ServerName),
-                            String.Format(@"<{0}>{1}</{0}>",_adminLoginKey, AdminLogin),
+                            String.Format(@"<{0}>{1}</{0}>",_serverNameKey, System.Security.SecurityElement.Escape(ServerName)),
+                            String.Format(@"<{0}>{1}</{0}>",_adminLoginKey, System.Security.SecurityElement.Escape(AdminLogin)),
                             String.Format(@"<{0}>{1}</{0}>",_adminPasswordKey, Encoder.DESEncrypt(AdminPassword)),
-                            String.Format(@"<{0}>{1}</{0}>",_loginServiceKey, LoginService),
+                            String.Format(@"<{0}>{1}</{0}>",_loginServiceKey, System.Security.SecurityElement.Escape(LoginService)),
                             String.Format(@"<{0}>{1}</{0}>",_passwordServiceKey, Encoder.DESEncrypt(PasswordService)),
-                            String.Format(@"<{0}>{1}</{0}>",_databaseNameKey, DatabaseName),
-                            String.Format(@"<{0}>{1}</{0}>",_serviceIPKey, ServiceIP),
-                            String.Format(@"<{0}>{1}</{0}>",_servicePortKey, ServicePort),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtServerNameKey, UsmtServerName),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtDatabaseNameKey, UsmtDatabaseName),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtAdminLoginKey, UsmtAdminLogin),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtAdminPasswordKey, UsmtAdminPassword),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtInspectorKey, UsmtInspector),
+                            String.Format(@"<{0}>{1}</{0}>",_databaseNameKey, System.Security.SecurityElement.Escape(DatabaseName)),
+                            String.Format(@"<{0}>{1}</{0}>",_serviceIPKey, System.Security.SecurityElement.Escape(ServiceIP)),
+                            String.Format(@"<{0}>{1}</{0}>",_servicePortKey, System.Security.SecurityElement.Escape(ServicePort)),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtServerNameKey, System.Security.SecurityElement.Escape(UsmtServerName)),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtDatabaseNameKey, System.Security.SecurityElement.Escape(UsmtDatabaseName)),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtAdminLoginKey, System.Security.SecurityElement.Escape(UsmtAdminLogin)),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtAdminPasswordKey, System.Security.SecurityElement.Escape(UsmtAdminPassword)),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtInspectorKey, System.Security.SecurityElement.Escape(UsmtInspector)),
                             String.Format(@"<{0}>{1}</{0}>",_usmtExchangeStarted, UsmtExchangeStarted),
                             String.Format(@"<{0}>{1}</{0}>",_usmtStartDate, UsmtStartDate.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", UsmtStartDate) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_usmtPeriodKey, UsmtPeriod),
                             String.Format(@"<{0}>{1}</{0}>",_usmtPackageSizeKey, UsmtPackageSize),
                             String.Format(@"<{0}>{1}</{0}>",_usmtSelectSizeKey, UsmtSelectSize),
                             String.Format(@"<{0}>{1}</{0}>",_usmtLoggingKey, UsmtLogging),
-                            String.Format(@"<{0}>{1}</{0}>",_usmtSettingsReset,UsmtSettingsReset),
+                            String.Format(@"<{0}>{1}</{0}>",_usmtSettingsReset,System.Security.SecurityElement.Escape(UsmtSettingsReset)),
                             String.Format(@"<{0}>{1}</{0}>",_nextDateBackupKey,  NextDateBackup.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", NextDateBackup) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_periodBackupKey, PeriodBackup),
-                            String.Format(@"<{0}>{1}</{0}>",_folderBackupKey, FolderBackup),
+                            String.Format(@"<{0}>{1}</{0}>",_folderBackupKey, System.Security.SecurityElement.Escape(FolderBackup)),
                             String.Format(@"<{0}>{1}</{0}>",_isAutoRebuildIndexesKey, IsAutoRebuildIndexes),
 
 
@@ -723,34 +723,34 @@ namespace IxvoDex
 
                             String.Format(@"<{0}>{1}</{0}>",_nextDateUploadKey,  NextDateUpload.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", NextDateUpload) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_periodUploadKey, PeriodUpload),
-                            String.Format(@"<{0}>{1}</{0}>",_intervalTypeUploadKey, IntervalTypeUpload),
+                            String.Format(@"<{0}>{1}</{0}>",_intervalTypeUploadKey, System.Security.SecurityElement.Escape(IntervalTypeUpload)),
                             String.Format(@"<{0}>{1}</{0}>",_useUploadKey, UseUpload),
-                            String.Format(@"<{0}>{1}</{0}>",_folderUploadKey, FolderUpload),
+                            String.Format(@"<{0}>{1}</{0}>",_folderUploadKey, System.Security.SecurityElement.Escape(FolderUpload)),
                             
                             String.Format(@"<{0}>{1}</{0}>",_nextDateDownloadKey,  NextDateDownload.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", NextDateDownload) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_periodDownloadKey, PeriodDownload),
-                            String.Format(@"<{0}>{1}</{0}>",_intervalTypeDownloadKey, IntervalTypeDownload),
+                            String.Format(@"<{0}>{1}</{0}>",_intervalTypeDownloadKey, System.Security.SecurityElement.Escape(IntervalTypeDownload)),
                             String.Format(@"<{0}>{1}</{0}>",_useDownloadKey, UseDownload),
-                            String.Format(@"<{0}>{1}</{0}>",_folderDownloadKey, FolderDownload),
+                            String.Format(@"<{0}>{1}</{0}>",_folderDownloadKey, System.Security.SecurityElement.Escape(FolderDownload)),
 
                             String.Format(@"<{0}>{1}</{0}>",_optimizeDownloadKey, OptimizeDownload),
 
                             String.Format(@"<{0}>{1}</{0}>",_ePGUNextDateUploadKey,  EPGUNextDateUpload.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", EPGUNextDateUpload) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_ePGUPeriodUploadKey, EPGUPeriodUpload),
-                            String.Format(@"<{0}>{1}</{0}>",_ePGUIntervalTypeUploadKey, EPGUIntervalTypeUpload),
+                            String.Format(@"<{0}>{1}</{0}>",_ePGUIntervalTypeUploadKey, System.Security.SecurityElement.Escape(EPGUIntervalTypeUpload)),
                             String.Format(@"<{0}>{1}</{0}>",_ePGUUseGraphicKey, EPGUUseGraphic),
-                            String.Format(@"<{0}>{1}</{0}>",_ePGUUrlKey, EPGUUrl),
+                            String.Format(@"<{0}>{1}</{0}>",_ePGUUrlKey, System.Security.SecurityElement.Escape(EPGUUrl)),
 
                             String.Format(@"<{0}>{1}</{0}>",_panelUseScheduleKey, PanelUseSchedule),
                             String.Format(@"<{0}>{1}</{0}>",_panelNextDateDownloadKey,  PanelNextDateDownload.HasValue ? string.Format("{0:dd/MM/yy HH:mm:ss}", PanelNextDateDownload) : ""),
                             String.Format(@"<{0}>{1}</{0}>",_panelPeriodDownloadKey, PanelPeriodDownload),
-                            String.Format(@"<{0}>{1}</{0}>",_panelIntervalTypeDownloadKey, PanelIntervalTypeDownload),
+                            String.Format(@"<{0}>{1}</{0}>",_panelIntervalTypeDownloadKey, System.Security.SecurityElement.Escape(PanelIntervalTypeDownload)),
 
                             String.Format(@"<{0}>{1}</{0}>",_isScheduledReportsEnabled, IsScheduledReportsEnabled),
-                            String.Format(@"<{0}>{1}</{0}>",_smtpServer, SMTPServer),
+                            String.Format(@"<{0}>{1}</{0}>",_smtpServer, System.Security.SecurityElement.Escape(SMTPServer)),
                             String.Format(@"<{0}>{1}</{0}>",_smtpPort, SMTPPort),
-                            String.Format(@"<{0}>{1}</{0}>",_smtpEmail, SMTPEmail),
-                            String.Format(@"<{0}>{1}</{0}>",_smtpPassword, SMTPPassword),
+                            String.Format(@"<{0}>{1}</{0}>",_smtpEmail, System.Security.SecurityElement.Escape(SMTPEmail)),
+                            String.Format(@"<{0}>{1}</{0}>",_smtpPassword, System.Security.SecurityElement.Escape(SMTPPassword)),
                             String.Format(@"<{0}>{1}</{0}>",_smtpUseSSL, SMTPUseSSL),
 
                             String.Format(@"<{0}>{1}</{0}>",_usmtTest, USMTTest),
@@ -763,22 +763,22 @@ namespace IxvoDex
 
                             String.Format(@"<{0}>{1}</{0}>",_useSlots, UseSlots),
                             String.Format(@"<{0}>{1}</{0}>",_periodQuerySlots, PeriodQuerySlots),
-                            String.Format(@"<{0}>{1}</{0}>",_urlSlots, UrlSlots),
-                            String.Format(@"<{0}>{1}</{0}>",_loginSlots, LoginSlots),
-                            String.Format(@"<{0}>{1}</{0}>",_passwordSlots, PasswordSlots),
-                            String.Format(@"<{0}>{1}</{0}>",_departmentSlots, DepartmentSlots),
-                            String.Format(@"<{0}>{1}</{0}>",_serviceCodeSlots, ServiceCodeSlots),
+                            String.Format(@"<{0}>{1}</{0}>",_urlSlots, System.Security.SecurityElement.Escape(UrlSlots)),
+                            String.Format(@"<{0}>{1}</{0}>",_loginSlots, System.Security.SecurityElement.Escape(LoginSlots)),
+                            String.Format(@"<{0}>{1}</{0}>",_passwordSlots, System.Security.SecurityElement.Escape(PasswordSlots)),
+                            String.Format(@"<{0}>{1}</{0}>",_departmentSlots, System.Security.SecurityElement.Escape(DepartmentSlots)),
+                            String.Format(@"<{0}>{1}</{0}>",_serviceCodeSlots, System.Security.SecurityElement.Escape(ServiceCodeSlots)),
 
                             String.Format(@"<{0}>{1}</{0}>",_periodDays, PeriodDays),
 
                             String.Format(@"<{0}>{1}</{0}>",_epguSmev3, EpguSmev3),
 
-                            String.Format(@"<{0}>{1}</{0}>",_SMTPServerRPGU, SMTPServerRPGU),
-                            String.Format(@"<{0}>{1}</{0}>",_SMTPEmailRPGU, SMTPEmailRPGU),
-                            String.Format(@"<{0}>{1}</{0}>",_SMTPPasswordRPGU, SMTPPasswordRPGU),
-                            String.Format(@"<{0}>{1}</{0}>",_SMTPUserRPGU, SMTPUserRPGU),
+                            String.Format(@"<{0}>{1}</{0}>",_SMTPServerRPGU, System.Security.SecurityElement.Escape(SMTPServerRPGU)),
+                            String.Format(@"<{0}>{1}</{0}>",_SMTPEmailRPGU, System.Security.SecurityElement.Escape(SMTPEmailRPGU)),
+                            String.Format(@"<{0}>{1}</{0}>",_SMTPPasswordRPGU, System.Security.SecurityElement.Escape(SMTPPasswordRPGU)),
+                            String.Format(@"<{0}>{1}</{0}>",_SMTPUserRPGU, System.Security.SecurityElement.Escape(SMTPUserRPGU)),
                             String.Format(@"<{0}>{1}</{0}>",_SMTPPortRPGU, SMTPPortRPGU),
-                            String.Format(@"<{0}>{1}</{0}>",_SMTPHostRPGU, SMTPHostRPGU),
+                            String.Format(@"<{0}>{1}</{0}>",_SMTPHostRPGU, System.Security.SecurityElement.Escape(SMTPHostRPGU)),
                             String.Format(@"<{0}>{1}</{0}>",_isStartSendMail, IsStartSendMail),
 
                             String.Format(@"<{0}>{1}</{0}>",_isNotificationsAutocleanEnabled, IsNotificationsAutocleanEnabled),
@@ -1206,6 +1206,12 @@ namespace IxvoDex
                 SmevAutocleanAge = TryRead(doc, _smevAutocleanAge, 1);
                 PeriodSmevClean = TryRead(doc, _periodSmevClean, 1);
                 NextSmevAutocleanDate = TryRead(doc, _nextSmevAutocleanDate, (DateTime?)null);
+
+                LastDateCheckNotPaidAdmViolation = TryRead(doc, _lastDateCheckNotPaidAdmViolation, (DateTime?)null);
+                LastDateCheckExpiringRpguApplications = TryRead(doc, _lastDateCheckExpiringRpguApplications, (DateTime?)null);
+                HoursSMEVGetResult = TryRead(doc, _hoursSMEVGetResult, 1);
+                SMEVIsGetAdmViolation = TryRead(doc, _SMEVIsGetAdmViolation, false);
+                LastDateCheckCertDate = TryRead(doc, _lastDateCheckCertDate, (DateTime?)DateHelper.GtnBeginDate);
 
                 NextDateSendERP = TryRead(doc, _nextDateSendERP, new DateTime(DateTime.Now.Year,
                                                  DateTime.Now.Month,
