@@ -400,7 +400,8 @@ namespace IxvoDex
                                                     bool isDate = false;
                                                     if (row[column].GetType() == typeof(DateTime))
                                                     {
-                                                        isDate = DateTime.TryParse(row[column].ToString(), out dat);
+                                                        dat = (DateTime)row[column];
+                                                        isDate = true;
                                                     }
 
                                                     if (!isDate)
