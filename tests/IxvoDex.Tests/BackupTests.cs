@@ -10,6 +10,8 @@ using DevExpress.XtraEditors;
 using ICSharpCode.SharpZipLib.Zip;
 using IS.GTNExpert.DAL.Common;
 using IS.GTNExpert.Platform.DAL.Common;
+using Microsoft.SqlServer.Management.Common;
+using Microsoft.SqlServer.Management.Smo;
 using Xunit;
 
 namespace IxvoDex.Tests
@@ -65,6 +67,48 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
+        /// J12 with the copies kept in the server's own backup folder: the chosen copy is restored in place
+        /// and is still there afterwards.
+        /// </summary>
+        [Fact]
+        public void RestoreFromTheServersBackupFolderKeepsTheCopy()
+        {
+            TestHome.Use();
+            OptionManager.Load();
+            var dir = new Server(new ServerConnection(OptionManager.ServerName, OptionManager.AdminLogin, OptionManager.AdminPassword)).BackupDirectory;
+            OptionManager.FolderBackup = dir;
+            OptionManager.Save();
+            var before = Directory.GetFiles(dir);
+            string file = null;
+            try
+            {
+                using (var form = TestHome.OpenMainForm())
+                {
+                    var list = TestHome.Get<BackupOptionEditViewModel>(form, "_viewModel").BackupList;
+                    var count = list.Count;
+                    Run(() => TestHome.Call(form, "btnBackup_Click", null, EventArgs.Empty), t => list.Count > count);
+                    file = Directory.GetFiles(dir).Except(before).Single();
+                    var grid = (DataGridView)TestHome.Get<Control>(form, "gcData").Controls[0];
+                    grid.CurrentCell = grid[0, list.Cast<BackupItem>().ToList().FindIndex(x => x.Path == file)];
+                    var texts = Run(() => TestHome.Call(form, "btnRestore_Click", null, EventArgs.Empty), t => t.Count == 2);
+
+                    Assert.Equal("Востановление успешно выполнено.", texts.Last());
+                    Assert.True(File.Exists(file));
+                }
+            }
+            finally
+            {
+                if (file != null)
+                {
+                    File.Delete(file);
+                }
+                OptionManager.Load();
+                OptionManager.FolderBackup = null;
+                OptionManager.Save();
+            }
+        }
+
+        /// <summary>
         /// J12: "Подготовка к отправке" makes baseForSend\BaseForSend.zip holding Send_db.bak (the database's
         /// backup); "Проверить права доступа" reports a login the server refuses.
         /// </summary>
@@ -104,12 +148,14 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J13: the folder switch and path, period, time, re-indexing, the backup job's option 251 and the
-        /// third-party flag (option 252) are saved from the tab and shown again by a new window.
+        /// third-party flag (option 252) are saved from the tab and shown again by a new window; a folder name
+        /// with an ampersand is kept in the settings file as XML text.
         /// </summary>
         [Fact]
         public void SettingsAreSavedAndShownAgain()
         {
-            var dir = UseFolder();
+            var root = UseFolder();
+            var dir = Directory.CreateDirectory(Path.Combine(root, "Копии & архив")).FullName;
             OptionManager.FolderBackup = null;
             OptionManager.Save();
             var next = new DateTime(2027, 3, 4, 21, 30, 0);
@@ -147,7 +193,7 @@ namespace IxvoDex.Tests
             {
                 TestHome.SetOption(251, "1");
                 TestHome.SetOption(252, "0");
-                Drop(dir);
+                Drop(root);
             }
         }
 
