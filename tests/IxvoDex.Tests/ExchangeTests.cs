@@ -178,8 +178,10 @@ namespace IxvoDex.Tests
             var before = Convert.ToInt64(Sql("SELECT CAST(MIN_ACTIVE_ROWVERSION() AS bigint)")) - 1;
             Sql("UPDATE OptionSet SET ValueData = @p0 WHERE OptionType_Id IN (98, 141, 142, 156, 254, 255)", before.ToString());
             // The rows of a run that was cut short go first.
-            Sql("DELETE FROM [dbo].[CarSet] WHERE Id = 9941; DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
+            Sql("DELETE FROM [dbo].[CarSet] WHERE Id IN (9941, 9943); DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
             var tractors = Convert.ToInt32(Sql("SELECT TractorCount FROM [dbo].[ReportKCH1ViewExport]"));
+            // An owner's address with fewer than four commas loses what parts it has.
+            Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, PersonAddress) VALUES (9943, @p0, N'г. Липецк, ул. Мира, 1')", "2" + marker);
             Sql("INSERT INTO [dbo].[CarSet] (Id, Grz, Kind, PersonAddress, Inspectorate_Id, NextCheckupDate) VALUES (9941, @p0, N'Трактор', N'Россия, 601000, обл., р-н, с. Лесное, ул. Мира, 1', (SELECT Id FROM [dbo].[InspectorateSet] WHERE Code = 1), @p1)", marker, DateTime.Today.AddDays(30));
             Sql("INSERT INTO [dbo].[ExamSet] (Id, InstitutionName) VALUES (9942, @p0)", marker);
             try
@@ -189,6 +191,7 @@ namespace IxvoDex.Tests
                     var sent = Upload(form, "btnStartEPGU_Click", 1);
                     var car = sent.SelectMany(x => x["requestCar"]).Single(x => (string)x["Grz"] == marker);
                     Assert.Equal("Россия, 601000, обл.", (string)car["PersonAddress"]);
+                    Assert.Equal("г. Липецк", (string)sent.SelectMany(x => x["requestCar"]).Single(x => (string)x["Grz"] == "2" + marker)["PersonAddress"]);
                     Assert.Equal(tractors + 1, (int)sent[0]["requestKCH1"]["TractorCount"]);
                     Assert.Equal(new[] { "True", "False" }, sent.Select(x => (string)x["IsFirstPackage"]));
                     Assert.Contains(sent.SelectMany(x => x["requestExam"]), x => (string)x["InstitutionName"] == marker);
@@ -206,7 +209,7 @@ namespace IxvoDex.Tests
             }
             finally
             {
-                Sql("DELETE FROM [dbo].[CarSet] WHERE Id = 9941; DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
+                Sql("DELETE FROM [dbo].[CarSet] WHERE Id IN (9941, 9943); DELETE FROM [dbo].[ExamSet] WHERE Id = 9942");
                 for (var i = 0; i < types.Length; i++)
                 {
                     Sql("UPDATE OptionSet SET ValueData = @p0 WHERE OptionType_Id = @p1", saved[i], types[i]);
