@@ -53,12 +53,12 @@ VALUES (1, 'Загрузка'), (2, 'Выгрузка'), (3, 'Отправка �
        (115, 'Ошибка записи в базу данных'), (116, 'Ошибка чтения из базы данных'),
        (117, 'Ошибка приложения');
 
--- issue 6: settings pages
+-- Settings pages
 -- GEPS prices, discount and send time inside the ranges of their editors on the GEPS page
 -- (at least 1; minutes from 1), so that loading and saving the page keeps them.
 UPDATE "RegionOptionSet" SET "ValueData" = '1' WHERE "Id" IN (295, 296, 297);
 UPDATE "RegionOptionSet" SET "ValueData" = '09:30' WHERE "Id" = 360;
 
--- issue 7: SMEV service address
+-- SMEV service address
 -- The SMEV service stand-in that stubs/start runs (stubs/Services) listens at this address.
 UPDATE "RegionOptionSet" SET "ValueData" = 'http://127.0.0.1:14331/SMEVService.svc' WHERE "Id" = 68;
