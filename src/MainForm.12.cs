@@ -374,7 +374,7 @@ namespace IxvoDex
                 using (var unitOfWork = new UnitOfWork(OptionManager.ServerName, OptionManager.DatabaseName, OptionManager.AdminLogin, OptionManager.AdminPassword))
                     {
                     var regionOptionsDao = new RegionOptionDAO(unitOfWork);
-                    RegionOption RegOpt = regionOptionsDao.Get(202L);
+                    RegionOption RegOpt = regionOptionsDao.Get((long)RegionOptionCodes.ENABLE_QUERY_FOR_SRG);
 
                     // Only the exact value "1" counts as enabled. A missing option counts as
                     // disabled.

@@ -118,7 +118,7 @@ namespace IxvoDex
                     // The options are read without null checks. A missing option or a non-numeric
                     // value throws, and the catch below then replaces all of these settings with
                     // defaults.
-                    RegionOption option = regionOptionDAO.Get(203);
+                    RegionOption option = regionOptionDAO.Get((long)RegionOptionCodes.CHECK_PAYMENT_FROM_CHARGES);
                     IsLoadPaymentForCharges = option.ValueData == "1";
                     option = regionOptionDAO.Get(204);
                     PeriodLoadPaymentForCharges = Convert.ToInt32(option.ValueData);

@@ -448,7 +448,7 @@ namespace IxvoDex
                 using (UnitOfWork Worker = new UnitOfWork(OptionManager.ServerName, OptionManager.DatabaseName, OptionManager.AdminLogin,
                    OptionManager.AdminPassword))
                 {
-                    var option = new RegionOptionDAO(Worker).Get(202L);
+                    var option = new RegionOptionDAO(Worker).Get((long)RegionOptionCodes.ENABLE_QUERY_FOR_SRG);
                     // Automatic upload starts only when region option 202 holds exactly "1". A
                     // missing option counts as off.
                     IsStartEPGU = option != null && option.ValueData == "1";
