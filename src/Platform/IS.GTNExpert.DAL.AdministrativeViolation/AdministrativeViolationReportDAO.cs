@@ -29,7 +29,7 @@ namespace IS.GTNExpert.DAL.AdministrativeViolation
 
         public List<ReportKCH6Cell> ReportKCH6(long? inspectorateId, DateTime from, DateTime to)
         {
-            throw new NotImplementedException("J37");
+            throw new NotImplementedException();
         }
     }
 }

@@ -82,17 +82,17 @@ namespace IS.GTNExpert.DAL.Common
 
         public List<APPaymentsByOperation> GetPaymentsByOperations(long? inspectorateId, DateTime from, DateTime to)
         {
-            throw new NotImplementedException("J37");
+            throw new NotImplementedException();
         }
 
         public List<APPrescriptionsInformation> GetPrescriptionsInformation(long? inspectorateId, DateTime from, DateTime to)
         {
-            throw new NotImplementedException("J37");
+            throw new NotImplementedException();
         }
 
         public List<APOffenderSum> GetOffendersAndSums(long? inspectorateId, DateTime from, DateTime to)
         {
-            throw new NotImplementedException("J37");
+            throw new NotImplementedException();
         }
 
         public void Save(List<DataForAnalyticalPanel> data)

@@ -19,7 +19,7 @@ namespace IS.GTNExpert.DAL.Payment
         /// </summary>
         public List<ReportPaymentSDView> ReportPaymentSDByInspectorate(long? inspectorateId, DateTime from, DateTime to, int paymentKind)
         {
-            throw new NotImplementedException("J37");
+            throw new NotImplementedException();
         }
     }
 }
