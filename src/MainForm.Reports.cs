@@ -239,7 +239,7 @@ namespace IxvoDex
         public BindingList<SynchronizationLogView> RegisterLogs { get; set; }
 
 
-        public void Test()
+        public void RefreshSyncLogs()
         {
             // The shared Processed flag stops the next timer tick from running a second query
             // while one is still under way. The catch below clears it again, so the refresh
@@ -303,7 +303,7 @@ namespace IxvoDex
 
 
                 // The bound list is filled only after the connection has closed, and on the UI
-                // thread because Test is called through Invoke. This keeps grid updates out of the
+                // thread because RefreshSyncLogs is called through Invoke. This keeps grid updates out of the
                 // database work.
                 foreach (var log in list)
                 {
@@ -797,9 +797,9 @@ namespace IxvoDex
             _timer = new System.Threading.Timer((o) =>
             {
                 // The timer runs on a thread-pool thread, so control updates must go through
-                // Invoke. The IsHandleCreated check in Test only guards the code inside it; Invoke
+                // Invoke. The IsHandleCreated check in RefreshSyncLogs only guards the code inside it; Invoke
                 // itself throws if the handle does not exist.
-                Invoke(new Action(Test));
+                Invoke(new Action(RefreshSyncLogs));
             });
             // The first refresh happens after 1 second, then every 10 seconds.
             _timer.Change(1000, 10000);

@@ -463,7 +463,7 @@ namespace IxvoDex
             {
                 _timer = new System.Threading.Timer(o =>
                 {
-                    this.Invoke(new MethodInvoker(this.Test));
+                    this.Invoke(new MethodInvoker(this.RefreshSyncLogs));
                 });
                 // The first tick comes after one second, and the timer repeats every second after
                 // that.

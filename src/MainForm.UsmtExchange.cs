@@ -447,7 +447,7 @@ namespace IxvoDex
     }
 
 
-    private void Doo()
+    private void StartUsmtNow()
     {
       string path = AdministrationDAO.GetAppDataFolder() + "\\USMT_LOGS\\" + string.Format("{0:yyyy}\\{0:MM}\\{0:dd}", DateTime.Now);
       if (!Directory.Exists(path))

@@ -15,7 +15,7 @@ namespace IxvoDex.Tests
     public class SyncJournalTests
     {
         /// <summary>
-        /// J7: a poll (Test, as the 10-second timer calls it) adds the rows written since the start,
+        /// J7: a poll (RefreshSyncLogs, as the 10-second timer calls it) adds the rows written since the start,
         /// once each across polls, to the current-messages grid, a row that the program writes
         /// (dated to the tick) among them.
         /// </summary>
@@ -35,8 +35,8 @@ namespace IxvoDex.Tests
                     });
                     db.SaveChanges();
                 }
-                TestHome.Call(form, "Test");
-                TestHome.Call(form, "Test");
+                TestHome.Call(form, "RefreshSyncLogs");
+                TestHome.Call(form, "RefreshSyncLogs");
                 var logs = TestHome.Get<BindingList<SynchronizationLogView>>(form, "Logs");
                 Assert.Single(logs, l => l.RecordText == "Тест журнала программы");
                 Assert.Equal(new long[] { 9901, 9902, 9903 }, logs.Where(l => l.Id >= 9901).Select(l => l.Id).ToArray());
@@ -151,7 +151,7 @@ namespace IxvoDex.Tests
                                 row[0], "Тест журнала " + row[0], start.AddMilliseconds(10 * ((long)row[0] - 9900)), row[1], row[2]);
                         }
                     }
-                    TestHome.Call(form, "Test");
+                    TestHome.Call(form, "RefreshSyncLogs");
                     check(form);
                 }
             }
