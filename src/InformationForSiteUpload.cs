@@ -1222,10 +1222,10 @@ namespace IxvoDex
                 // the final four comma-separated parts of the owner's address are dropped before sending.
                 // Example: "a, b, c, d, e, f" becomes "a, b". This also changes the source view
                 // object.
-                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
-                if (view.PersonAddress != null && view.PersonAddress.LastIndexOf(',') >= 0) view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                for (var part = 0; part < 4 && view.PersonAddress != null && view.PersonAddress.Contains(","); part++)
+                {
+                    view.PersonAddress = view.PersonAddress.Substring(0, view.PersonAddress.LastIndexOf(','));
+                }
 
                 PersonAddress = view.PersonAddress;
                 IsArchive = view.IsArchive;
