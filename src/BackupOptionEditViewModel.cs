@@ -424,7 +424,6 @@ namespace IxvoDex
 
                 string errors = "";
                 IsBackupOrRestoreVisible = true;
-                isBegunOtherThread = true;
                 IsEnabledButton = false;
                 _view.SetEnabledButtons(false);
                 if (
@@ -611,7 +610,6 @@ namespace IxvoDex
             {
                 if (XtraMessageBox.Show("Вы уверены, что хотите восстановить базу данных?", "Внимание!", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK && TryBeginOtherThread())
                 {
-                    isBegunOtherThread = true;
                     string errors = "";
                     _view.SetEnabledButtons(false);
                     IsBackupOrRestoreVisible = true;
