@@ -631,15 +631,19 @@ namespace IxvoDex
         private void linkLabel1_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var syncServiceClient = new GTNExpertSyncServiceClient("WSHttpBinding_IGTNExpertSyncService", String.Format("https://{0}:{1}/GTNExpertSyncService.svc", OptionManager.ServiceIP, OptionManager.ServicePort));
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors) { return true; };
             syncServiceClient.ClientCredentials.UserName.UserName = OptionManager.LoginService;
             syncServiceClient.ClientCredentials.UserName.Password = OptionManager.PasswordService;
-            syncServiceClient.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
+            syncServiceClient.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.ChainTrust;
             syncServiceClient.Endpoint.Binding.SendTimeout = new TimeSpan(0, 0, 0, 15);
             syncServiceClient.Endpoint.Binding.ReceiveTimeout = new TimeSpan(0, 0, 0, 15);
             try
             {
-                Process.Start(syncServiceClient.GetServiceFolder());
+                // Only a folder is opened: any other answer of the service is not started.
+                var folder = syncServiceClient.GetServiceFolder();
+                if (System.IO.Directory.Exists(folder))
+                {
+                    Process.Start(folder);
+                }
             }
             catch (System.TimeoutException)
             {

@@ -50,7 +50,8 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J5: "Проверить статус" shows the sync service available with its version and the database
-        /// connected, and fills the inspectorate lists.
+        /// connected, and fills the inspectorate lists; the link to the service's folder leaves the
+        /// process's certificate checks as they were.
         /// </summary>
         [Fact]
         public void StatusCheckShowsServiceVersionAndDatabase()
@@ -65,6 +66,9 @@ namespace IxvoDex.Tests
                 Assert.Matches(Version, labels[1].Text);
                 Assert.Equal("Доступна", labels[2].Text);
                 Assert.NotEmpty(((DataTable)TestHome.Get<ComboBox>(form, "cbInspectorateNow").DataSource).Rows);
+
+                TestHome.Call(form, "linkLabel1_LinkClicked_1", null, null);
+                Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
             }
         }
 
