@@ -438,6 +438,9 @@ namespace IxvoDex
                     logEPGUExport.SelectionStart = logEPGUExport.Text.Length;
                     logEPGUExport.ScrollToCaret();
                     logEPGUExport.Refresh();
+                    btnStartEPGU.Enabled = true;
+                    btnStartEPGUFull.Enabled = true;
+                    btnStopEPGU.Enabled = false;
                 }
 
             }
@@ -450,12 +453,27 @@ namespace IxvoDex
                     {
                         DoUploadEPGU(false);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        UploadEPGUFailed(ex);
                     }
                 };
                 threadStart.BeginInvoke(null, null);
             }
+        }
+
+        /// <summary>
+        /// A preparation of the upload that failed is shown in its log and gives the buttons back.
+        /// </summary>
+        private void UploadEPGUFailed(Exception ex)
+        {
+            Invoke(new Action(() =>
+            {
+                btnStartEPGU.Enabled = true;
+                btnStartEPGUFull.Enabled = true;
+                btnStopEPGU.Enabled = false;
+            }));
+            printLogEPGU(@"Не удалось подготовить передачу данных. " + ExceptionHelper.GetFullMessage(ex));
         }
 
         private void DoUploadEPGU(bool isFull)
@@ -591,6 +609,9 @@ namespace IxvoDex
                     logEPGUExport.SelectionStart = logEPGUExport.Text.Length;
                     logEPGUExport.ScrollToCaret();
                     logEPGUExport.Refresh();
+                    btnStartEPGU.Enabled = true;
+                    btnStartEPGUFull.Enabled = true;
+                    btnStopEPGU.Enabled = false;
                 }
 
             }
@@ -603,8 +624,9 @@ namespace IxvoDex
                     {
                         DoUploadEPGU(true);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        UploadEPGUFailed(ex);
                     }
                 };
                 threadStart.BeginInvoke(null, null);

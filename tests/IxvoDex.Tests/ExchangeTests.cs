@@ -167,7 +167,8 @@ namespace IxvoDex.Tests
         /// keeps the version of the last row sent of each type, so the next run sends nothing of them
         /// again; "Передать все" sends them all again and keeps no version. The run's first batch
         /// carries the KCH-1 figures and says it is the first package; the plan batch after it,
-        /// with the car's plan row, does not.
+        /// with the car's plan row, does not. A kept version that cannot be read is shown in the log
+        /// and gives the buttons back.
         /// </summary>
         [Fact]
         public void SiteUploadSendsChangedRowsAndKeepsTheirVersions()
@@ -205,6 +206,11 @@ namespace IxvoDex.Tests
                     Assert.Contains(full.SelectMany(x => x["requestCar"]), x => (string)x["Grz"] == marker);
                     Assert.Contains(full.SelectMany(x => x["requestExam"]), x => (string)x["InstitutionName"] == marker);
                     Assert.Equal(version, Option(141));
+
+                    Sql("UPDATE OptionSet SET ValueData = @p0 WHERE OptionType_Id = 98", "");
+                    TestHome.Call(form, "btnStartEPGU_Click", null, EventArgs.Empty);
+                    Wait(() => TestHome.Get<Control>(form, "logEPGUExport").Text.Contains("Не удалось подготовить передачу данных"));
+                    Assert.True(TestHome.Get<Control>(form, "btnStartEPGU").Enabled);
                 });
             }
             finally
