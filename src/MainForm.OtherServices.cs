@@ -400,7 +400,7 @@ namespace IxvoDex
         {
           // Region option 318 stores the date as DateTime.ToString(), so its text format follows
           // the current culture.
-          new RegionOptionDAO(unitOfWork).Get(318).ValueData = dateTimePickerFgisErp.Value.ToString();
+          new RegionOptionDAO(unitOfWork).Get(318).ValueData = dtSendNextDateGasu.Value.ToString();
           unitOfWork.SaveChangesWithoutCheck();
         }
 

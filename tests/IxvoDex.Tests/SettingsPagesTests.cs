@@ -333,19 +333,24 @@ namespace IxvoDex.Tests
         }
 
         /// <summary>
-        /// J31: the next date of sending to FGIS ERP is saved into the settings file and shown again.
+        /// J31: the next date of sending to FGIS ERP is saved into the settings file and shown again;
+        /// J27: the GASU settings keep their own next date, another one, in region option 318.
         /// </summary>
         [Fact]
         public void ErpNextDateIsSavedAndShownAgain()
         {
             var next = new DateTime(2099, 3, 4, 21, 30, 0);
-            KeepSettings(() =>
+            KeepOptions(new long[] { 318 }, () => KeepSettings(() =>
             {
                 using (var form = Open())
                 {
                     Get<DateTimePicker>(form, "dateTimePickerFgisErp").Value = next;
                     Assert.Single(Answer(DialogResult.OK, () => TestHome.Call(form, "btnSaveSettingFgisErp_Click", null, EventArgs.Empty)),
                         "Сохранение настроек отправки во ФГИС ЕРП: Настройки сохранены!");
+                    Get<DateTimePicker>(form, "dtSendNextDateGasu").Value = next.AddDays(1);
+                    Assert.Single(Answer(DialogResult.OK, () => TestHome.Call(form, "btSendGasuSave_Click", null, EventArgs.Empty)),
+                        "Сохранение настроек отправки ГАСУ: Настройки сохранены!");
+                    Assert.Equal(next.AddDays(1).ToString(), Read(318).Single());
                 }
                 OptionManager.Load(null);
                 Assert.Equal(next, OptionManager.NextDateSendERP);
@@ -353,7 +358,7 @@ namespace IxvoDex.Tests
                 {
                     Assert.Equal(next, Get<DateTimePicker>(form, "dateTimePickerFgisErp").Value);
                 }
-            });
+            }));
         }
 
         /// <summary>
