@@ -376,18 +376,13 @@ namespace IxvoDex
                             var times = report.ScheduleTimeDay.Split(',');
                             // ScheduleTimeDay is read as "monthDay,weekDay,HH:mm": the time is the
                             // third field, the weekday name the second, the day of the month the
-                            // first. Split always yields at least one element, so the Length > 0
-                            // guards never choose the empty branch, and a value with fewer than
-                            // three fields throws here and ends the whole loop in the outer catch.
-                            var time = times.Length > 0 ? times[2] : "";
+                            // first. A missing or empty field is read as not given, which the
+                            // checks of each period type below report for this report alone.
+                            var time = times.Length > 2 ? times[2] : "";
                             TimeSpan? timeFormation = string.IsNullOrWhiteSpace(time) ? null : (TimeSpan?)new TimeSpan(Convert.ToInt32(time.Split(':')[0]),
                                                                                                     Convert.ToInt32(time.Split(':')[1]), 0);
-                            var scheduledDay = times.Length > 0 ? times[1] : "";
-                            // The first field is converted for every report type, so a weekly
-                            // schedule still needs a numeric first field. For example
-                            // "0,понедельник,08:30" passes, while ",понедельник,08:30" throws a
-                            // FormatException.
-                            int? scheduledMonthDay = (times.Length > 0) ? Convert.ToInt32(times[0]) : (int?)null;
+                            var scheduledDay = times.Length > 1 ? times[1] : "";
+                            int? scheduledMonthDay = string.IsNullOrWhiteSpace(times[0]) ? (int?)null : Convert.ToInt32(times[0]);
 
                             if (report.SchedulePeriodType_Id == IS.GTNExpert.Core.Data.Consts.ScheduledPeriodTypeConsts.ForSomeDays)
                             {

@@ -31,7 +31,8 @@ namespace IxvoDex.Tests
 
         /// <summary>
         /// J35: the SMTP settings are saved by the tab's button and shown again; a schedule added and
-        /// saved on the reports tab is due, and the report pass mails it with the report attached.
+        /// saved on the reports tab is due, and the report pass mails it with the report attached,
+        /// after a weekly schedule taken first whose day of the month and time are missing.
         /// </summary>
         [Fact]
         public void DueScheduleArrivesAsMailWithReport()
@@ -57,6 +58,8 @@ namespace IxvoDex.Tests
                         report.Emails = "boss@example.ru";
                         report.ScheduleTimeDay = "0,,00:00";
                         TestHome.Call(control, "SaveButton_Click", null, EventArgs.Empty);
+                        Execute("INSERT INTO [dbo].[ScheduledReportSet] ([Id], [Name], [IsActive], [Emails], [ScheduleTimeDay], [SchedulePeriodType_Id]) VALUES (0, {0}, {1}, {2}, {3}, {4})",
+                            "Тест J35 без времени", true, "boss@example.ru", ",понедельник", ScheduledPeriodTypeConsts.EveryWeek);
 
                         TestHome.Call(form, "SendReports");
                         TestHome.Call(form, "MainForm_FormClosed", null, null);
@@ -78,7 +81,7 @@ namespace IxvoDex.Tests
                     OptionManager.Load(null);
                     OptionManager.IsScheduledReportsEnabled = false;
                     OptionManager.Save();
-                    Execute("DELETE FROM [dbo].[ScheduledReportSet] WHERE [Name] = {0}", "Тест J35");
+                    Execute("DELETE FROM [dbo].[ScheduledReportSet] WHERE [Name] = {0} OR [Id] = 0", "Тест J35");
                 }
             }
         }
