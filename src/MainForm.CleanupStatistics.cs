@@ -645,10 +645,13 @@ namespace IxvoDex
                             SlotsStatistics slotsStatistics = ((string)row["XML"]).Deserialize<SlotsStatistics>(null);
 
                             var state = slotsStatistics.State;
-                            // Each refresh appends to the log box without a line break, so the
-                            // entries run together and the box keeps growing while the form is
-                            // open.
-                            textBoxLogSlots.Text += state + ". Дата: " + string.Format("{0:dd.MM.yyyy HH:mm}", slotsStatistics.LastDate);
+                            // Each refresh adds the service's state on a line of its own, and only
+                            // when it differs from the last one shown.
+                            var entry = state + ". Дата: " + string.Format("{0:dd.MM.yyyy HH:mm}", slotsStatistics.LastDate);
+                            if (!textBoxLogSlots.Text.EndsWith(entry))
+                            {
+                                textBoxLogSlots.Text += (textBoxLogSlots.Text.Length > 0 ? Environment.NewLine : string.Empty) + entry;
+                            }
                             labelSlotsLastDateService.Text = string.Format("{0:dd.MM.yyyy HH:mm}", slotsStatistics.LastDate); 
                             labelSlotCount.Text = slotsStatistics.TotalCount.ToString();
                             labelSlotRecords.Text = slotsStatistics.CountRecordSlots.ToString();

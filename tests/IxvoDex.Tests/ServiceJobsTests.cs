@@ -296,6 +296,31 @@ namespace IxvoDex.Tests
             }
         }
 
+        /// <summary>
+        /// J29: the slots monitor logs the service's state on a line of its own, once while it stays the same.
+        /// </summary>
+        [Fact]
+        public void SlotsMonitorLogsEachStateOnce()
+        {
+            try
+            {
+                using (var form = TestHome.OpenMainForm())
+                {
+                    State(13, "<SlotsStatistics><State>Выполнено</State>" + Date + "</SlotsStatistics>");
+                    TestHome.Call(form, "StatisticSlots");
+                    TestHome.Call(form, "StatisticSlots");
+                    State(13, "<SlotsStatistics><State>Нет новых записей</State>" + Date + "</SlotsStatistics>");
+                    TestHome.Call(form, "StatisticSlots");
+                    Assert.Equal(new[] { "Выполнено. Дата: 06.05.2024 07:08", "Нет новых записей. Дата: 06.05.2024 07:08" },
+                        TestHome.Get<TextBox>(form, "textBoxLogSlots").Lines);
+                }
+            }
+            finally
+            {
+                State(13, null);
+            }
+        }
+
         private static void State(long id, string xml)
         {
             using (var db = TestHome.Db())
